@@ -58,13 +58,13 @@ namespace EVTERO
                 IPHostEntry host = (IPHostEntry)Dns.GetHostEntry(hostname);
                 IPAddress[] iplist = host.AddressList;
 
-                ER_Data.numCNG_SQLs = 0;
+                ER_Data.numDORVOTIA_SQLs = 0;
                 foreach (IPAddress ip in iplist)
                 {
-                    ER_Data.IPAddress[ER_Data.numCNG_SQLs] = ip.ToString();
-                    ER_Data.numCNG_SQLs++;
+                    ER_Data.IPAddress[ER_Data.numDORVOTIA_SQLs] = ip.ToString();
+                    ER_Data.numDORVOTIA_SQLs++;
                     NameWorked = true;
-                    if (ER_Data.numCNG_SQLs > ER_Data.max_CNG_SQLs)
+                    if (ER_Data.numDORVOTIA_SQLs > ER_Data.max_DORVOTIA_SQLs)
                         break;
                 }
             }
@@ -73,7 +73,7 @@ namespace EVTERO
                 string errorCNG1 = ex.Message;
 
                 ER_Data.IPAddress[0] = "0.0.0.0";
-                ER_Data.numCNG_SQLs = 0;
+                ER_Data.numDORVOTIA_SQLs = 0;
                 NameWorked = false;
             }
 
