@@ -338,6 +338,14 @@ namespace EVTERO
 
         void qGroupSave_Click(object sender, EventArgs e)
         {
+            ER_Data.Tab2hostIPArray.Clear();
+            ER_Data.Tab2hostNameArray.Clear();
+            foreach (DataGridViewRow row in Tab2dataGridView3.Rows)
+            {
+                if (row.IsNewRow) continue;
+                ER_Data.Tab2hostIPArray.Add(Convert.ToString(row.Cells[0].Value));
+                ER_Data.Tab2hostNameArray.Add(Convert.ToString(row.Cells[1].Value));
+            }
             GroupSaveBox x = new GroupSaveBox();
             x.Left = 0;
             x.Top = 0;

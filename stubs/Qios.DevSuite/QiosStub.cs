@@ -181,15 +181,17 @@ namespace Qios.DevSuite.Components
         protected override void OnLayout(LayoutEventArgs levent)
         {
             base.OnLayout(levent);
-            // Each hosted control sits over its panel: panels are laid out left to right.
+            // Each hosted control sits at the right end of its panel, so the panel's text stays
+            // visible: panels are laid out left to right.
             int x = 0;
             foreach (StatusBarPanel panel in Panels)
             {
                 QStatusBarPanelControlContainer container = panel as QStatusBarPanelControlContainer;
-                if (container != null)
+                if (container != null && container.Control != null)
                 {
                     if (container.Host.Parent != this) Controls.Add(container.Host);
-                    container.Host.Bounds = new Rectangle(x + 2, 2, Math.Max(0, panel.Width - 4), Math.Max(0, Height - 4));
+                    int width = Math.Min(container.Control.Width, panel.Width);
+                    container.Host.Bounds = new Rectangle(x + panel.Width - width - 2, 2, width, Math.Max(0, Height - 4));
                 }
                 x += panel.Width;
             }
@@ -247,7 +249,9 @@ namespace Qios.DevSuite.Components
         public QMenuItemCollection MenuItems { get; }
         public QMenuItem Parent { get; internal set; }
         /// <summary>The ItemName path from the top item down, joined by '/'.</summary>
-        public string FullName => Parent == null ? ItemName : Parent.FullName + "/" + ItemName;
+        public string FullName => Parent == null || Parent.IsRoot ? ItemName : Parent.FullName + "/" + ItemName;
+        /// <summary>True for the hidden item that holds a bar's top-level items.</summary>
+        internal bool IsRoot { get; set; }
     }
 
     public class QMainMenuConfiguration
@@ -259,7 +263,7 @@ namespace Qios.DevSuite.Components
     /// <summary>A menu bar whose QMenuItem tree is turned into a MenuStrip on EndInit.</summary>
     public class QMainMenu : MenuStrip, ISupportInitialize
     {
-        private readonly QMenuItem m_oRoot = new QMenuItem();
+        private readonly QMenuItem m_oRoot = new QMenuItem { IsRoot = true };
         public QMainMenu() { ShowItemToolTips = true; }
         public QMenuItemCollection MenuItems => m_oRoot.MenuItems;
         public QColorScheme ColorScheme { get; } = new QColorScheme();
@@ -331,7 +335,7 @@ namespace Qios.DevSuite.Components
     /// <summary>A side bar: group items as headers, their children (or childless items) as links.</summary>
     public class QExplorerBar : Panel
     {
-        private readonly QMenuItem m_oRoot = new QMenuItem();
+        private readonly QMenuItem m_oRoot = new QMenuItem { IsRoot = true };
         public QExplorerBar()
         {
             AutoScroll = true;

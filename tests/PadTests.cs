@@ -1,0 +1,173 @@
+using System;
+using System.Drawing.Printing;
+using System.Linq;
+using System.Net;
+using System.Net.NetworkInformation;
+using System.Reflection;
+using System.Windows.Forms;
+using Qios.DevSuite.Components;
+using Xunit;
+
+namespace EVTERO.Tests
+{
+    /// <summary>The ping pad: single and range ping, summaries, side bar, copy and printing.</summary>
+    public class PadTests
+    {
+        private static void Enter(FrmTask1 pad, string box, string text, string keyPress)
+        {
+            Priv.Get<TextBox>(pad, box).Text = text;
+            Priv.Call(pad, keyPress, pad, new KeyPressEventArgs('\r'));
+        }
+
+        [Fact]
+        public void SinglePingAddsOneRowPerReply()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                ER_Data.ToTab = "single ping";
+                Enter(pad, "qTab1HostName", "127.0.0.1", "Tab1HostName_KeyPress");
+                Assert.Equal("127.0.0.1", Priv.Get<ListBox>(pad, "qTab1IPList").SelectedItem);
+                Priv.Get<ER_NumericBox>(pad, "qTab1PingCount").NumericValue = 2;
+                Priv.Call(pad, "Tab1StartPing_Click", pad, EventArgs.Empty);
+
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
+                Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 2));
+                Assert.Equal("127.0.0.1", grid.Rows[1].Cells[0].Value);
+                Assert.Equal("0", grid.Rows[1].Cells[3].Value);
+                Assert.Equal("128", grid.Rows[1].Cells[6].Value);
+            }
+        }
+
+        [Fact]
+        public void LostPingsAddTheDeadRowAtTheDeadCount()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                Priv.Set(pad, "TAB1HOOST_IP", "127.0.0.1");
+                Priv.Get<ER_NumericBox>(pad, "qTab1PingCount").NumericValue = 10;
+                Priv.Get<ER_NumericBox>(pad, "qTab1DeadCount").NumericValue = 2;
+                Priv.Call(pad, "prepPinging", 1);
+                Priv.Set(pad, "Tab1cancel", true);   // no further pings are sent
+                PingReply lost = (PingReply)typeof(PingReply).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null,
+                    new[] { typeof(IPAddress), typeof(byte[]), typeof(PingOptions), typeof(long), typeof(IPStatus) }, null)
+                    .Invoke(new object[] { IPAddress.Loopback, new byte[0], null, 0L, IPStatus.TimedOut });
+
+                pad.Tab1ShowPingResults(lost);
+                pad.Tab1ShowPingResults(lost);
+
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
+                Assert.Equal(3, Priv.DataRows(grid));
+                Assert.Equal("Timeout", grid.Rows[0].Cells[5].Value.ToString().Trim());
+                Assert.Equal("100", grid.Rows[1].Cells[4].Value);
+                Assert.Equal("IP connection", grid.Rows[2].Cells[3].Value);
+                Assert.Equal("is dead", grid.Rows[2].Cells[4].Value);
+            }
+        }
+
+        [Fact]
+        public void IPNumbersConvertBothWays()
+        {
+            Assert.Equal(2130706433d, ER_Net.convertIPfromString("127.0.0.1"));
+            Assert.Equal("192.168.1.255", ER_Net.convertIPnumberIPstring(ER_Net.convertIPfromString("192.168.1.255")));
+            Assert.Equal("10.0.1.0", ER_Net.convertIPnumberIPstring(ER_Net.convertIPfromString("10.0.0.255") + 1));
+            Assert.Equal(0d, ER_Net.convertIPfromString("::1"));
+            Assert.Equal(0d, ER_Net.convertIPfromString("256.1.1.1"));
+        }
+
+        [Fact]
+        public void RangePingGivesTheTotalPingsEachAddressAndResolvesNames()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                Priv.Get<TextBox>(pad, "qTab3StartIP").Text = "127.0.0.1";
+                Priv.Call(pad, "Tab3StartIP_Leave", pad, EventArgs.Empty);
+                Priv.Get<TextBox>(pad, "qTab3EndIP").Text = "127.0.0.3";
+                Priv.Call(pad, "Tab3EndIP_Leave", pad, EventArgs.Empty);
+                Assert.Equal("3", Priv.Get<Label>(pad, "qTAB3TotalRange").Text);
+
+                Priv.Get<ER_NumericBox>(pad, "qTab3PingCount").NumericValue = 1;
+                Priv.Call(pad, "Tab3StartPing_Click", pad, EventArgs.Empty);
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab3dataGridView1");
+                Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 3));
+                Assert.Equal(new[] { "127.0.0.1", "127.0.0.2", "127.0.0.3" },
+                    new[] { 0, 1, 2 }.Select(i => grid.Rows[i].Cells[0].Value.ToString()).OrderBy(s => s));
+
+                Priv.Get<TextBox>(pad, "qTab3EndIP").Text = "127.0.0.1";
+                Priv.Call(pad, "Tab3EndIP_Leave", pad, EventArgs.Empty);
+                Priv.Call(pad, "qTab3Resolve_Click", pad, EventArgs.Empty);
+                Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 1 && "" + grid.Rows[0].Cells[1].Value != ""),
+                    Priv.DataRows(grid) + " rows, name '" + grid.Rows[0].Cells[1].Value + "'");
+                Assert.Equal(Dns.GetHostEntry("127.0.0.1").HostName, grid.Rows[0].Cells[1].Value);
+            }
+        }
+
+        [Fact]
+        public void PingSummariesTabFillsTheSummaryBlock()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                pad.TabControl.ActiveTabPage = Priv.Get<QTabPage>(pad, "qtpTALBEREN_0_Tab4");
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab4Datagrid");
+                Assert.Equal(10, Priv.DataRows(grid));
+                Assert.Equal("Run Date", grid.Rows[1].Cells[0].Value);
+                Assert.Equal(DateTime.Now.ToString("d"), grid.Rows[1].Cells[2].Value);
+                Assert.Equal("ping summaries", ER_Data.ToTab);
+                pad.TabControl.ActiveTabPage = Priv.Get<QTabPage>(pad, "qtpTALBEREN_0_Tab1");
+                Assert.Equal("single ping", ER_Data.ToTab);
+            }
+        }
+
+        [Fact]
+        public void EachSideBarItemSwitchesToItsTab()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                for (int tab = 3; tab >= 1; tab--)
+                {
+                    QMenuItem item = Priv.Get<QMenuItem>(pad, "qeiTALBEREN_0_Tab" + tab);
+                    LinkLabel link = pad.ExplorerBar.Controls.OfType<LinkLabel>().Single(l => l.Text == item.Title);
+                    typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                        .Invoke(link, new object[] { new LinkLabelLinkClickedEventArgs(link.Links[0]) });
+                    Assert.Same(Priv.Get<QTabPage>(pad, "qtpTALBEREN_0_Tab" + tab), pad.TabControl.ActiveTabPage);
+                }
+            }
+        }
+
+        [Fact]
+        public void CopyPutsTheGridWithHeadersOnTheClipboard()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
+                grid.Rows.Add("127.0.0.1", "localhost", "1", "0", "0", "1", "128", "32", "No");
+                Priv.Call(pad, "qTab1Copy_Click", pad, EventArgs.Empty);
+                string text = Clipboard.GetText();
+                Assert.Contains("IP\tHost Name\tPings", text);
+                Assert.Contains("127.0.0.1\tlocalhost", text);
+            }
+        }
+
+        [Fact]
+        public void PrintPreviewDrawsALongGridOverSeveralPagesWithTheTrialTitle()
+        {
+            Assert.True(new PrinterSettings().IsValid, "Printing needs a printer (README: Printing).");
+            ER_Data.L007ERPaidUp = "N";
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
+                for (int i = 0; i < 150; i++) grid.Rows.Add("127.0.0.1", "localhost", i.ToString(), "0", "0", "1", "128", "32", "No");
+                Assert.True(pad.PrintingSetup_Tab1Grid1());
+                Assert.StartsWith("Trial-Period Version --- ", FrmTask1.PrintHeader1);
+
+                PrintDocument document = Priv.Get<PrintDocument>(pad, "Tab1Grid1PrintDocument");
+                for (int run = 0; run < 2; run++)
+                {
+                    PreviewPrintController preview = new PreviewPrintController();
+                    document.PrintController = preview;
+                    document.Print();
+                    Assert.InRange(preview.GetPreviewPageInfo().Length, 3, 10);
+                }
+            }
+        }
+    }
+}
