@@ -22,15 +22,12 @@ namespace EVTERO
         }
 
         /// <summary>
-        /// Why a group name cannot be used, or null when it can: it is empty, holds a field
-        /// separator of the group file, or is already saved.
+        /// Why a group name cannot be used, or null when it can: it is empty or already saved.
         /// </summary>
         public static string NameRefusal(string strName)
         {
             if (strName == null || strName.Trim() == "")
                 return "Please enter a group name.";
-            if (strName.IndexOfAny(new char[] { '!', '\t' }) >= 0)
-                return "A group name may not contain '!' or a tab.";
             if (ER_Util.GroupIP_Save_haveDouble(strName.Trim()))
                 return "A group named '" + strName.Trim() + "' is already saved." + Environment.NewLine +
                        "Please choose another name.";

@@ -24,8 +24,8 @@ namespace EVTERO
         {
             return "This copy of Ping-xPert runs in its free trial." + Environment.NewLine + Environment.NewLine +
                    "In the trial:" + Environment.NewLine +
-                   "  Range Ping covers up to " + ER_Data.TrialRangeHosts + " hosts." + Environment.NewLine +
-                   "  Resolve covers up to " + ER_Data.TrialResolve + " hosts." + Environment.NewLine + Environment.NewLine +
+                   "  Range Ping covers fewer than " + ER_Data.TrialRangeHosts + " hosts." + Environment.NewLine +
+                   "  Resolve covers fewer than " + ER_Data.TrialResolve + " hosts." + Environment.NewLine + Environment.NewLine +
                    "Register Ping-xPert (Help menu) to remove these limits.";
         }
 

@@ -1,4 +1,6 @@
 using System;
+using System.Diagnostics;
+using System.IO;
 using System.Drawing.Printing;
 using System.Linq;
 using System.Net;
@@ -32,6 +34,7 @@ namespace EVTERO.Tests
 
                 DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
                 Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 2));
+                Assert.Equal("127.0.0.1", grid.Rows[0].Cells[0].Value);
                 Assert.Equal("127.0.0.1", grid.Rows[1].Cells[0].Value);
                 Assert.Equal("0", grid.Rows[1].Cells[3].Value);
                 Assert.Equal("128", grid.Rows[1].Cells[6].Value);
@@ -144,6 +147,27 @@ namespace EVTERO.Tests
                 string text = Clipboard.GetText();
                 Assert.Contains("IP\tHost Name\tPings", text);
                 Assert.Contains("127.0.0.1\tlocalhost", text);
+            }
+        }
+
+        [Fact]
+        public void TheHelpLinkHandsItsAddressToTheBrowser()
+        {
+            // A stand-in browser on PATH writes down the address it is given.
+            string folder = Path.Combine(Path.GetTempPath(), "evtero-browser");
+            string written = Path.Combine(folder, "href.txt");
+            Directory.CreateDirectory(folder);
+            File.Delete(written);
+            File.WriteAllText(Path.Combine(folder, "IEXPLORE.EXE"), "#!/bin/sh\necho \"$1\" > " + written + "\n");
+            Process.Start("chmod", "+x " + Path.Combine(folder, "IEXPLORE.EXE")).WaitForExit();
+            Environment.SetEnvironmentVariable("PATH", folder + Path.PathSeparator + Environment.GetEnvironmentVariable("PATH"));
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                QMarkupLabel label = Priv.Get<QMarkupLabel>(pad, "qmlMarkupLabel");
+                typeof(LinkLabel).GetMethod("OnLinkClicked", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(label, new object[] { new LinkLabelLinkClickedEventArgs(label.Links[0]) });
+                Assert.True(Priv.PumpUntil(() => File.Exists(written) && new FileInfo(written).Length > 0, 5000));
+                Assert.Equal("http://www.vendor.example/Ping_xPert_Help.aspx", File.ReadAllText(written).Trim());
             }
         }
 
