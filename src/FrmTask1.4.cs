@@ -87,29 +87,6 @@ namespace EVTERO
             this.qTab3PingingCounter.Text = this.pingsSentTab3.ToString();
             if (pingResponse.Status == IPStatus.Success)  //this is a 'successful' ping.
             {
-                // In host name mode each distinct address is queued for one asynchronous reverse
-                // lookup. The address is recorded with a " none " placeholder name under the next
-                // index, and xStopx later fills in the real name.
-                if (tab3GetHostName == true)
-                {
-                    try
-                    {
-                        // IndexOfValue searches the stored addresses, not the keys, so an address
-                        // already queued is never looked up again.
-                        if (ER_Data.dynaList_HostIP.IndexOfValue(address) < 0)
-                        {
-                            Dns.BeginGetHostEntry(address, new AsyncCallback(this.xStopx), "Lookin up Google");
-                            ER_Data.dynaList_HostIP.Add(tab3GetHostNameIndex, address);
-                            ER_Data.dynaList_HostName.Add(tab3GetHostNameIndex, " none ");
-                            tab3GetHostNameIndex++;
-                        }
-
-                    }
-                    catch
-                    {
-                    }
-                }
-
                 // In host name mode the row carries only address, name and sequence number. The
                 // error count and percentage are not refreshed on this path.
                 if (tab3GetHostName == true)
@@ -150,6 +127,29 @@ namespace EVTERO
                     foreach (string[] rowArray2 in rows2)
                     {
                         this.Tab3dataGridView1.Rows.Add(rowArray2);
+                    }
+                }
+                // In host name mode each distinct address is queued for one asynchronous reverse
+                // lookup. The address is recorded with a " none " placeholder name under the next
+                // index, and xStopx later fills in the real name. The lookup starts after the row is added
+                // and the address recorded, so a fast answer finds both.
+                if (tab3GetHostName == true)
+                {
+                    try
+                    {
+                        // IndexOfValue searches the stored addresses, not the keys, so an address
+                        // already queued is never looked up again.
+                        if (ER_Data.dynaList_HostIP.IndexOfValue(address) < 0)
+                        {
+                            ER_Data.dynaList_HostIP.Add(tab3GetHostNameIndex, address);
+                            ER_Data.dynaList_HostName.Add(tab3GetHostNameIndex, " none ");
+                            tab3GetHostNameIndex++;
+                            Dns.BeginGetHostEntry(address, new AsyncCallback(this.xStopx), "Lookin up Google");
+                        }
+
+                    }
+                    catch
+                    {
                     }
                 }
             }
