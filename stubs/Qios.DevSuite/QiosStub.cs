@@ -47,7 +47,6 @@ namespace Qios.DevSuite.Components
             m_oColors[theme] = color;
             if (raiseChanged) m_oScheme.OnColorsChanged();
         }
-        public Color GetColor(string theme) { Color c; return m_oColors.TryGetValue(theme, out c) ? c : Color.Empty; }
     }
 
     public class QColorScheme
