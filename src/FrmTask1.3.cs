@@ -118,7 +118,8 @@ namespace EVTERO
             // This Ping instance was just created and never sent, so the cancel call and the
             // handler attached above act only on it, not on pings already in flight. Stopping the
             // run relies on the counter and flag set below.
-            pingSender.SendAsyncCancel();
+            // Mono throws here for a Ping with nothing in flight, where .NET returns.
+            try { pingSender.SendAsyncCancel(); } catch (InvalidOperationException) { }
             // One more than the configured count puts the counter past the normal end value, so
             // the end-of-run check in Tab2ShowPingResults stops matching.
             pingsSentTab2 = Convert.ToInt32(qTab2PingCount.NumericValue) + 1;
@@ -677,7 +678,8 @@ namespace EVTERO
                 new PingCompletedEventHandler(Tab3pingSender_Cancel);
 
             // Cancel the asynchronous operation.
-            pingSender.SendAsyncCancel();
+            // Mono throws here for a Ping with nothing in flight, where .NET returns.
+            try { pingSender.SendAsyncCancel(); } catch (InvalidOperationException) { }
             // Same as Tab 2: the counter is pushed past the configured count and a flag is set.
             // The fresh Ping has nothing in flight.
             pingsSentTab3 = Convert.ToInt32(qTab3PingCount.NumericValue) + 1;

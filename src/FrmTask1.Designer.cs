@@ -241,7 +241,8 @@ namespace EVTERO
 			Ping pingCanceller = new Ping();
 
 			pingCanceller.PingCompleted += Tab1pingSender_Cancel;
-			pingCanceller.SendAsyncCancel();
+			// Mono throws here for a Ping with nothing in flight, where .NET returns.
+			try { pingCanceller.SendAsyncCancel(); } catch (InvalidOperationException) { }
 			pingsSentTab1 = Convert.ToInt32(qTab1PingCount.NumericValue) + 1;
 
 			Tab1cancel = true;

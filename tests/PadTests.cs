@@ -101,6 +101,9 @@ namespace EVTERO.Tests
                 Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 1 && "" + grid.Rows[0].Cells[1].Value != ""),
                     Priv.DataRows(grid) + " rows, name '" + grid.Rows[0].Cells[1].Value + "'");
                 Assert.Equal(Dns.GetHostEntry("127.0.0.1").HostName, grid.Rows[0].Cells[1].Value);
+
+                Priv.Call(pad, "Tab3CancelPing_Click", pad, EventArgs.Empty);   // nothing in flight
+                Assert.True(Priv.Get<bool>(pad, "Tab3cancel"));
             }
         }
 
