@@ -12,9 +12,8 @@ namespace EVTERO.Tests
 
         public static T Get<T>(object target, string name)
         {
-            Type type = target as Type ?? target.GetType();
-            FieldInfo field = type.GetField(name, All);
-            return (T)(field != null ? field.GetValue(target is Type ? null : target) : type.GetProperty(name, All).GetValue(target is Type ? null : target));
+            FieldInfo field = target.GetType().GetField(name, All);
+            return (T)(field != null ? field.GetValue(target) : target.GetType().GetProperty(name, All).GetValue(target));
         }
 
         public static void Set(object target, string name, object value)

@@ -227,7 +227,6 @@ namespace Qios.DevSuite.Components
         internal event EventHandler Changed;
         internal QMenuItemCollection(QMenuItem owner) { m_oOwner = owner; }
         public int Count => m_oItems.Count;
-        public QMenuItem this[int index] => m_oItems[index];
         public void Add(QMenuItem item) { item.Parent = m_oOwner; m_oItems.Add(item); Changed?.Invoke(this, EventArgs.Empty); }
         public void AddRange(QMenuItem[] items) { foreach (QMenuItem item in items) Add(item); }
         public IEnumerator GetEnumerator() { return m_oItems.GetEnumerator(); }
