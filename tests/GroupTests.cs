@@ -25,6 +25,7 @@ namespace EVTERO.Tests
         /// <summary>Saves the hosts under a name; one save time serves a second, so saves are a second apart.</summary>
         private static void Save(string name, params string[] addresses)
         {
+            Priv.NewPad().Dispose();   // a pad fills the Tab 2 settings that a save writes, as in the program
             ER_Data.Tab2hostIPArray.Clear();
             ER_Data.Tab2hostNameArray.Clear();
             ER_Data.Tab2hostIPArray.AddRange(addresses);
