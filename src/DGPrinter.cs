@@ -32,6 +32,10 @@ namespace EVTERO
             this.titleFont = titleFont;
             this.titleColor = titleColor;
             this.withPaging = withPaging;
+            // Mono's PrintPreviewDialog leaves its preview controller on the document (.NET puts the
+            // old one back), so a later Print would only preview again.
+            if (document.PrintController.IsPreview)
+                document.PrintController = new StandardPrintController();
         }
 
         // Draws the next page. Returns true while rows remain for another page.
@@ -51,25 +55,34 @@ namespace EVTERO
             }
             pageNumber++;
 
+            // Coordinates below are in hundredths of an inch times unit. On a printer's page Mono places
+            // text at 100/72 of where it places lines (PageUnit Display); in points both land right.
+            float unit = 1;
+            if (!document.PrintController.IsPreview)
+            {
+                g.PageUnit = GraphicsUnit.Point;
+                unit = 0.72f;
+            }
+
             // page size from the paper (Mono's PageSettings.Bounds already leaves out the margins)
             PageSettings page = document.DefaultPageSettings;
             float pageWidth = page.Landscape ? page.PaperSize.Height : page.PaperSize.Width;
             float pageHeight = page.Landscape ? page.PaperSize.Width : page.PaperSize.Height;
-            float left = page.Margins.Left;
-            float top = page.Margins.Top;
-            float printWidth = pageWidth - page.Margins.Left - page.Margins.Right;
-            float bottom = pageHeight - page.Margins.Bottom;
+            float left = page.Margins.Left * unit;
+            float top = page.Margins.Top * unit;
+            float printWidth = (pageWidth - page.Margins.Left - page.Margins.Right) * unit;
+            float bottom = (pageHeight - page.Margins.Bottom) * unit;
 
             Font cellFont = grid.DefaultCellStyle.Font ?? grid.Font;
             Font headerFont = grid.ColumnHeadersDefaultCellStyle.Font ?? grid.Font;
-            float rowHeight = cellFont.GetHeight(g) + 6;
-            float headerHeight = headerFont.GetHeight(g) + 6;
+            float rowHeight = cellFont.GetHeight(g) + 6 * unit;
+            float headerHeight = headerFont.GetHeight(g) + 6 * unit;
 
             // column widths, scaled down when the table is wider than the page
             float tableWidth = 0;
             foreach (DataGridViewColumn column in columns)
                 tableWidth += column.Width;
-            float scale = (tableWidth > printWidth && tableWidth > 0) ? printWidth / tableWidth : 1;
+            float scale = (tableWidth * unit > printWidth && tableWidth > 0) ? printWidth / tableWidth : unit;
             tableWidth = tableWidth * scale;
             float x0 = centerOnPage ? left + (printWidth - tableWidth) / 2 : left;
 
@@ -86,10 +99,10 @@ namespace EVTERO
                 float titleLeft = centerOnPage ? left : x0;
                 using (Brush titleBrush = new SolidBrush(titleColor))
                     g.DrawString(title, titleFont, titleBrush, new RectangleF(titleLeft, y, titleWidth, titleFont.GetHeight(g)), centerFormat);
-                y += titleFont.GetHeight(g) + 10;
+                y += titleFont.GetHeight(g) + 10 * unit;
             }
 
-            float footerHeight = withPaging ? cellFont.GetHeight(g) + 6 : 0;
+            float footerHeight = withPaging ? cellFont.GetHeight(g) + 6 * unit : 0;
 
             // column headers
             float x = x0;

@@ -16,7 +16,8 @@ namespace EVTERO
         public void Tab2ShowPingResults(PingReply pingResponse)
         {
             if (pingResponse == null) return;
-            string pingResponseAddress = pingResponse.Address.ToString();
+            // Mono gives a timed-out reply no address, where .NET gives 0.0.0.0.
+            string pingResponseAddress = (pingResponse.Address ?? IPAddress.Any).ToString();
             string qDomainName = "";
             int gridIndex = -1;
             string sIPcount = "";

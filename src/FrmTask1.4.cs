@@ -79,7 +79,7 @@ namespace EVTERO
             object[] rows1;
             object[] rows2;
 
-            address = pingResponse.Address.ToString();
+            address = (pingResponse.Address ?? IPAddress.Any).ToString();   // null under Mono on a timeout
             if (address == "0.0.0.0")
                 return;
 

@@ -634,6 +634,9 @@ namespace EVTERO
 			this.Tab1dataGridView1.Name = "Tab1dataGridView1";
 			this.Tab1dataGridView1.Size = new System.Drawing.Size(800, 365);
 			this.Tab1dataGridView1.TabIndex = 17;
+			// The result grids are filled by code only. Read-only, since under Mono SetDataGridView's EditOnEnter
+			// opened an editor on the empty new row that later wrote its empty text over the first result.
+			this.Tab1dataGridView1.ReadOnly = true;
 			//
 			// lblTab2HostName
 			//
@@ -968,6 +971,7 @@ namespace EVTERO
 			this.Tab2dataGridView1.Name = "Tab2dataGridView1";
 			this.Tab2dataGridView1.Size = new System.Drawing.Size(800, 245);
 			this.Tab2dataGridView1.TabIndex = 42;
+			this.Tab2dataGridView1.ReadOnly = true;
 			//
 			// lblTab3StartIP
 			//
@@ -1254,15 +1258,16 @@ namespace EVTERO
 			//
 			// Tab4Datagrid
 			//
-			this.Tab4Datagrid.Columns.Add("Tab4ColIP", "IP");
-			this.Tab4Datagrid.Columns.Add("Tab4ColHostName", "Host Name");
-			this.Tab4Datagrid.Columns.Add("Tab4ColPings", "Pings");
-			this.Tab4Datagrid.Columns.Add("Tab4ColLost", "Lost");
-			this.Tab4Datagrid.Columns.Add("Tab4ColPercentLost", "% Lost");
-			this.Tab4Datagrid.Columns.Add("Tab4ColTripTime", "Trip Time");
-			this.Tab4Datagrid.Columns.Add("Tab4ColTTL", "TTL");
-			this.Tab4Datagrid.Columns.Add("Tab4ColBuffer", "Buffer");
-			this.Tab4Datagrid.Columns.Add("Tab4ColFragment", "Fragment");
+			// The summary block has a label, ":" and a value, twice a row (qtcTask1_ActivePageChanged).
+			this.Tab4Datagrid.Columns.Add("Tab4ColItem1", "Item");
+			this.Tab4Datagrid.Columns.Add("Tab4ColColon1", "");
+			this.Tab4Datagrid.Columns.Add("Tab4ColValue1", "Value");
+			this.Tab4Datagrid.Columns.Add("Tab4ColGap", "");
+			this.Tab4Datagrid.Columns.Add("Tab4ColItem2", "Item");
+			this.Tab4Datagrid.Columns.Add("Tab4ColColon2", "");
+			this.Tab4Datagrid.Columns.Add("Tab4ColValue2", "Value");
+			this.Tab4Datagrid.Columns.Add("Tab4ColBlank1", "");
+			this.Tab4Datagrid.Columns.Add("Tab4ColBlank2", "");
 			this.Tab4Datagrid.Anchor = ((System.Windows.Forms.AnchorStyles)((((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom) | System.Windows.Forms.AnchorStyles.Left) | System.Windows.Forms.AnchorStyles.Right)));
 			this.Tab4Datagrid.ColumnHeadersHeightSizeMode = System.Windows.Forms.DataGridViewColumnHeadersHeightSizeMode.AutoSize;
 			this.Tab4Datagrid.Location = new System.Drawing.Point(10, 70);

@@ -60,6 +60,23 @@ namespace EVTERO.Tests
         }
 
         [Fact]
+        public void AHostThatDoesNotAnswerIsCountedAndTheRunEnds()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                AddHost(pad, "127.0.0.1");
+                AddHost(pad, "10.99.99.99");   // times out here
+                Priv.Get<ER_NumericBox>(pad, "qTab2PingCount").NumericValue = 2;
+                Priv.Get<ER_NumericBox>(pad, "qTab2TimeOut").NumericValue = 500;
+                Priv.Call(pad, "Tab2StartPing_Click", pad, EventArgs.Empty);
+
+                Label sent = Priv.Get<Label>(pad, "qTab2PingingCounter");
+                Assert.True(Priv.PumpUntil(() => sent.Text == "4", 5000), "pings sent: " + sent.Text);
+                Assert.Equal(2, Priv.Get<int>(pad, "errorIPCountTab2"));
+            }
+        }
+
+        [Fact]
         public void SavedGroupRestoresItsHostsAndSettingsInANewPad()
         {
             GroupManageBox.DeleteAllGroups();

@@ -21,6 +21,13 @@ namespace EVTERO.Tests
             Priv.Call(pad, keyPress, pad, new KeyPressEventArgs('\r'));
         }
 
+        private static PingReply Reply(IPStatus status)
+        {
+            return (PingReply)typeof(PingReply).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new[] { typeof(IPAddress), typeof(byte[]), typeof(PingOptions), typeof(long), typeof(IPStatus) }, null)
+                .Invoke(new object[] { IPAddress.Loopback, new byte[0], null, 0L, status });
+        }
+
         [Fact]
         public void SinglePingAddsOneRowPerReply()
         {
@@ -51,9 +58,7 @@ namespace EVTERO.Tests
                 Priv.Get<ER_NumericBox>(pad, "qTab1DeadCount").NumericValue = 2;
                 Priv.Call(pad, "prepPinging", 1);
                 Priv.Set(pad, "Tab1cancel", true);   // no further pings are sent
-                PingReply lost = (PingReply)typeof(PingReply).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null,
-                    new[] { typeof(IPAddress), typeof(byte[]), typeof(PingOptions), typeof(long), typeof(IPStatus) }, null)
-                    .Invoke(new object[] { IPAddress.Loopback, new byte[0], null, 0L, IPStatus.TimedOut });
+                PingReply lost = Reply(IPStatus.TimedOut);
 
                 pad.Tab1ShowPingResults(lost);
                 pad.Tab1ShowPingResults(lost);
@@ -64,6 +69,53 @@ namespace EVTERO.Tests
                 Assert.Equal("100", grid.Rows[1].Cells[4].Value);
                 Assert.Equal("IP connection", grid.Rows[2].Cells[3].Value);
                 Assert.Equal("is dead", grid.Rows[2].Cells[4].Value);
+            }
+        }
+
+        [Fact]
+        public void ResultRowsOfAShownGridKeepTheirValues()
+        {
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                Priv.Set(pad, "TAB1HOOST_IP", "127.0.0.1");
+                Priv.Get<ER_NumericBox>(pad, "qTab1PingCount").NumericValue = 10;
+                Priv.Call(pad, "prepPinging", 1);
+                Priv.Set(pad, "Tab1cancel", true);   // no further pings are sent
+                pad.Tab1ShowPingResults(Reply(IPStatus.Success));
+                pad.Tab1ShowPingResults(Reply(IPStatus.Success));
+                Priv.Get<Button>(pad, "qTab1Copy").Focus();   // the user moves on to Copy
+                Priv.PumpUntil(() => false, 300);
+                DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
+                Assert.Equal(new object[] { "127.0.0.1", "127.0.0.1", null }, grid.Rows.Cast<DataGridViewRow>().Select(r => r.Cells[0].Value));
+            }
+        }
+
+        [Fact]
+        public void PrintAfterAPreviewPrintsThePageWithItsText()
+        {
+            Assert.True(new PrinterSettings().IsValid, "Printing needs a printer (README: Printing).");
+            ER_Data.L007ERPaidUp = "N";
+            using (FrmTask1 pad = Priv.NewPad())
+            {
+                Priv.Get<DataGridView>(pad, "Tab1dataGridView1").Rows.Add("127.0.0.1", "localhost", "1", "0", "0", "1", "128", "32", "No");
+                PrintDocument document = Priv.Get<PrintDocument>(pad, "Tab1Grid1PrintDocument");
+                document.PrintController = new PreviewPrintController();   // as Mono's PrintPreviewDialog leaves it
+                Assert.True(pad.PrintingSetup_Tab1Grid1());
+                string file = Path.Combine(Path.GetTempPath(), "evtero-print.ps");
+                File.Delete(file);
+                document.PrinterSettings.PrintToFile = true;
+                document.PrinterSettings.PrintFileName = file;
+                document.Print();
+                Assert.True(File.Exists(file), "Print sent no page");
+
+                Process gs = Process.Start(new ProcessStartInfo("gs", "-q -dNOPAUSE -dBATCH -sDEVICE=txtwrite -sOutputFile=- " + file)
+                    { UseShellExecute = false, RedirectStandardOutput = true });
+                string text = gs.StandardOutput.ReadToEnd();
+                gs.WaitForExit();
+                Assert.Contains("Trial-Period Version ---", text);
+                Assert.Contains("Fragment", text);
+                Assert.Contains("127.0.0.1", text);
+                Assert.Contains("Page 1", text);
             }
         }
 
