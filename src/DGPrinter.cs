@@ -78,7 +78,7 @@ namespace EVTERO
             float rowHeight = cellFont.GetHeight(g) + 6 * unit;
             float headerHeight = headerFont.GetHeight(g) + 6 * unit;
 
-            // column widths, scaled down when the table is wider than the page
+            // column widths (pixels read as hundredths) in page units, scaled down when the table is wider than the page
             float tableWidth = 0;
             foreach (DataGridViewColumn column in columns)
                 tableWidth += column.Width;
