@@ -60,9 +60,9 @@ namespace EVTERO
             {
                 System.Diagnostics.Process.Start("IEXPLORE.EXE", e.HRef);
             }
-            catch
+            catch (Exception ex)
             {
-
+                MessageBox.Show(e.HRef + Environment.NewLine + ex.Message, "Ping-xPert online help", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         } // end qmlMarkupLabel_ElementLinkClick
 
@@ -75,9 +75,8 @@ namespace EVTERO
 			try
 			{
 				// The tab is matched by its caption, lowercased on both sides, so renaming the tab
-				// text stops this block from running. Each visit appends all ten rows again; the
-				// grid is never cleared here, so switching to the page twice shows the block
-				// twice.
+				// text stops this block from running. Each visit clears the grid and adds the ten
+				// rows anew.
 				if(e.ToPage.Text.ToLower()  == "Ping Summaries".ToLower())
 				{	// have to do ping sample check
 					DateTime CDT = DateTime.Now;
@@ -99,6 +98,7 @@ namespace EVTERO
 					string[] a10 = {"Total Buffer (KB)",":" ,"3,555" ,  " "  ,"Tx / sec" ,":" , "400" ,    "  " ,  "  "} ;
 					//
 					object[] sa = {a01, a02, a03, a04, a05, a06, a07,  a08, a09, a10 } ;
+					Tab4Datagrid.Rows.Clear();
 					// The params object[] overload of Rows.Add takes each string[] as the cell
 					// values, one array per row.
 					foreach(object[] ss in sa)
@@ -220,9 +220,8 @@ namespace EVTERO
 			{
 				string excp = ex.Message.ToString();
 				PrintErrorResult = MessageBox.Show( Pringerror + " 118. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				return false;
 			} // ENd try
-			// This always returns true, even after the catch, so the callers' if-checks never skip
-			// printing.
 			return true;
 		} // end PrintingSetup_Tab1Grid1
 		public bool PrintingSetup_Tab2Grid1()
@@ -261,6 +260,7 @@ namespace EVTERO
 			{
 				string excp = ex.Message.ToString();
 				PrintErrorResult = MessageBox.Show( Pringerror + " 119. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				return false;
 			} // ENd try
 			return true;
 		} // end PrintingSetup_Tab2Grid1
@@ -301,6 +301,7 @@ namespace EVTERO
 			{
 				string excp = ex.Message.ToString();
 				PrintErrorResult = MessageBox.Show( Pringerror + " 120. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				return false;
 			} // ENd try
 			return true;
 		} // end PrintingSetup_Tab3Grid1
@@ -330,6 +331,7 @@ namespace EVTERO
 			{
 				string excp = ex.Message.ToString();
 				PrintErrorResult = MessageBox.Show( Pringerror + " 121. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				return false;
 			} // ENd try
 			return true;
 		} // end PrintingSetup_Tab4Grid1
@@ -360,6 +362,7 @@ namespace EVTERO
 					printPreviewDialog1.Document = Tab1Grid1PrintDocument;
 					//
 					printPreviewDialog1.ShowDialog();
+					printPreviewDialog1.Dispose();
 					//
 				}
 				
@@ -396,6 +399,7 @@ namespace EVTERO
 					printPreviewDialog1.Document = Tab2Grid1PrintDocument;
 					//
 					printPreviewDialog1.ShowDialog();
+					printPreviewDialog1.Dispose();
 					//
 				}
 				
@@ -432,6 +436,7 @@ namespace EVTERO
 					printPreviewDialog1.Document = Tab3Grid1PrintDocument;
 					//
 					printPreviewDialog1.ShowDialog();
+					printPreviewDialog1.Dispose();
 					//
 				}
 				
@@ -468,6 +473,7 @@ namespace EVTERO
 					printPreviewDialog1.Document = Tab4Grid1PrintDocument;
 					//
 					printPreviewDialog1.ShowDialog();
+					printPreviewDialog1.Dispose();
 					//
 				}
 				

@@ -75,16 +75,17 @@ namespace EVTERO
                 }
                 // c is not read afterwards.
                 int c = Tab2dataGridView1.RowCount;
-                if (pingResponseAddress != "0.0.0.0")
+                // gridIndex is set only when the address matched a grid3 row above; a reply from
+                // an address outside the group (a router's TTL expiry, say) is shown but counted
+                // against no host.
+                if (pingResponseAddress != "0.0.0.0" && gridIndex != -1)
                 {
-                    // gridIndex is set only when the address matched a grid3 row above; an
-                    // unmatched non-zero address leaves it at -1, and this indexer throws.
                     sIPcount = Tab2dataGridView3.Rows[gridIndex].Cells[3].Value.ToString();
                     i2 = Convert.ToInt32(sIPcount) + 1;
                     Tab2dataGridView3.Rows[gridIndex].Cells[3].Value = i2.ToString();
 
-                    // check the IP ping errors -- if equal to the configured deadcount, set indicator
-                    if (errorIPCountTab2 == Convert.ToInt32(qTab2DeadCount.NumericValue))
+                    // check this IP's ping errors -- if equal to the configured deadcount, set indicator
+                    if (i2 == Convert.ToInt32(qTab2DeadCount.NumericValue))
                     {
                         Tab2dataGridView1.Rows.Add(pingResponseAddress, qDomainName,
                             string.Format("{0,10:G}", pingsSentTab2.ToString()), "IP connection", "is dead", " ", " ", " ", " ");
@@ -729,6 +730,7 @@ namespace EVTERO
                 }
             }
             btTab3Done.Visible = true;
+            ((Ping)sender).Dispose();
         }
         
         private void Tab3SendPing()
@@ -746,16 +748,15 @@ namespace EVTERO
             if (options.DontFragment)
                 isFragmentedTab3 = "Yes";
             string data = "";
-            // The loop starts at 1, so the payload is one byte shorter than qTab3SendBuffer: 32
-            // gives 31 bytes, and 0 or 1 gives an empty buffer.
-            for (int parm = 1; parm < Convert.ToInt32(qTab3SendBuffer.NumericValue); parm++)
+            // The payload is qTab3SendBuffer bytes long: 32 gives 32 bytes.
+            for (int parm = 0; parm < Convert.ToInt32(qTab3SendBuffer.NumericValue); parm++)
             {
                 data = data + "a";
             }
             byte[] buffer = Encoding.ASCII.GetBytes(data);
             int pingtimeout = Convert.ToInt32(qTab3TimeOut.Text.Replace(",", ""));
-            // timeInterval is read from the Tab 1 field and is not used here.
-            int timeInterval = Convert.ToInt32(qTab1SendInterval.Text.Replace(",", ""));
+            // timeInterval is not used here.
+            int timeInterval = Convert.ToInt32(qTab3SendInterval.Text.Replace(",", ""));
             string address = ER_Net.convertIPnumberIPstring(TAB3CURRENT_IP);
             // The shared reset event is passed as UserState; the completion handlers cast it back
             // and set it.

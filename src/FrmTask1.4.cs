@@ -225,8 +225,7 @@ namespace EVTERO
 
         /// <summary>
         /// Callback for Dns.BeginGetHostEntry. It writes the resolved name into dynaList_HostName
-        /// and into column 1 of every grid row whose list position matches one of the returned
-        /// addresses.
+        /// and into column 1 of every grid row that holds one of the returned addresses.
         /// </summary>
         public void xStopx(IAsyncResult ar)
         {
@@ -238,6 +237,8 @@ namespace EVTERO
 
             try 
             {
+                // The lookup answers on a pool thread; the lists and the grid belong to the form's thread.
+                if (InvokeRequired) { BeginInvoke(new AsyncCallback(xStopx), ar); return; }
                 IPHostEntry entry = Dns.EndGetHostEntry(ar);  
                 iCount = entry.AddressList.Length;
                 jCount = ER_Data.dynaList_HostIP.Count;
@@ -247,16 +248,16 @@ namespace EVTERO
                 for(int i = 0; i < iCount; i++)
                 { 
                     address = entry.AddressList[i].ToString();
-                    // j is a position in the sorted address list, and it is used directly as a
-                    // grid row index. The two only line up when list positions and grid rows
-                    // correspond one for one.
+                    // j is a position in the sorted address list; the grid rows are found by their
+                    // address, since failed replies and dead rows have no list entry.
                     for(int j = 0; j < jCount; j++)
                     {
                         appIP = ER_Data.dynaList_HostIP.GetByIndex(j).ToString();
                         if(address == appIP) 
                         {
                             ER_Data.dynaList_HostName.SetByIndex(j,hostName);
-                            this.Tab3dataGridView1.Rows[j].Cells[1].Value=hostName;
+                            foreach (DataGridViewRow row in this.Tab3dataGridView1.Rows)
+                                if (appIP.Equals(row.Cells[0].Value)) row.Cells[1].Value = hostName;
                         }
                     }
                 }
@@ -350,6 +351,7 @@ namespace EVTERO
             x.Left = 0;
             x.Top = 0;
             x.ShowDialog();
+            x.Dispose();
         }
 
         void qGroupRestore_Click(object sender, EventArgs e)
@@ -358,6 +360,7 @@ namespace EVTERO
             x.Left = 0;
             x.Top = 0;
             x.ShowDialog();
+            x.Dispose();
 
             // The group chosen in the dialog reaches Get_Load_String through
             // ER_Data.iSelectedRecord_ISS, not through this local.
@@ -371,6 +374,7 @@ namespace EVTERO
             x.Left = 0;
             x.Top = 0;
             x.ShowDialog();
+            x.Dispose();
         }  // qGroup_Delete(w/data)_Click
      
         void qGroupLoad_Click(object sender, EventArgs e)
@@ -383,8 +387,8 @@ namespace EVTERO
         /// Reads the per-user isolated-storage file as records made of a header line, then a flags
         /// line, then as many host lines as the header's field 2 gives. Fields are split on both
         /// '!' and tab. Only the record whose field 1 equals ER_Data.iSelectedRecord_ISS is loaded;
-        /// every other record is skipped by count. The method returns true whenever it finishes,
-        /// and a missing file throws from the stream constructor.
+        /// every other record is skipped by count. The method returns false when no group has been
+        /// saved yet (no file), and true whenever it finishes.
         /// </summary>
         private bool Get_Load_String()
         {
@@ -397,6 +401,7 @@ namespace EVTERO
                         IsolatedStorageScope.User | IsolatedStorageScope.Domain | IsolatedStorageScope.Assembly, null, null);
             IsolatedStorageFile.GetStore(
                         IsolatedStorageScope.User | IsolatedStorageScope.Domain | IsolatedStorageScope.Assembly, null, null);
+            if (isoStoreFile.GetFileNames(ER_Data.ISOLATED_FILE_NAME).Length == 0) return false;
             IsolatedStorageFileStream isoStream = new IsolatedStorageFileStream(ER_Data.ISOLATED_FILE_NAME, FileMode.Open, FileAccess.Read, isoStoreFile);
             StreamReader reader = new StreamReader(isoStream);
 

@@ -106,7 +106,7 @@ namespace EVTERO
 				if (options.DontFragment) isFragmentedTab1 = "Yes";
 
 				string data = "";
-				for (int cntr = 1; cntr < Convert.ToInt32(qTab1SendBuffer.NumericValue); cntr++)
+				for (int cntr = 0; cntr < Convert.ToInt32(qTab1SendBuffer.NumericValue); cntr++)
 				{
 					data += "a";
 				}
@@ -150,6 +150,7 @@ namespace EVTERO
 				else if (e.Error != null)
 				{
 					((AutoResetEvent)e.UserState).Set();
+					MessageBox.Show("An error occured: " + e.Error.Message, "Ping Process", MessageBoxButtons.OK, MessageBoxIcon.Error);
 				}
 				else
 				{
@@ -158,10 +159,12 @@ namespace EVTERO
 					Tab1ShowPingResults(pingResponse);
 				}
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("An error occured: " + ex.Message, "Ping Process", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			btTab1Done.Visible = true;
+			((Ping)sender).Dispose();
 		}
 
 		// ReSharper disable once RedundantNameQualifier
@@ -676,19 +679,21 @@ namespace EVTERO
 				isFragmentedTab2 = "No";
 				if (ipOptions.DontFragment) isFragmentedTab2 = "Yes";
 				string ipData = "";
-				for (int cntr = 1; cntr < Convert.ToInt32(qTab2SendBuffer.NumericValue); cntr++)
+				for (int cntr = 0; cntr < Convert.ToInt32(qTab2SendBuffer.NumericValue); cntr++)
 				{
 					ipData += "a";
 				}
 
 				byte[] ipBuffer = Encoding.ASCII.GetBytes(ipData);
 				int ipTimeOut = Convert.ToInt32(qTab2TimeOut.Text.Replace(",", ""));
-				int iSendInterval = Convert.ToInt32(qTab1SendInterval.Text.Replace(",", ""));
+				int iSendInterval = Convert.ToInt32(qTab2SendInterval.Text.Replace(",", ""));
 
 				ipPingSender.SendAsync(sendToIP, ipTimeOut, ipBuffer, ipOptions, resetEventTab2);
 			}
-			catch
+			catch (Exception ex)
 			{
+				MessageBox.Show("IP entry could not be pinged!" + "\r\n" + "\r\n" + sendToIP + ": " + ex.Message,
+								"Host IP entry validation", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 		}
 
@@ -703,8 +708,9 @@ namespace EVTERO
 			}
 			else if (e.Error != null)
 			{
-				tab2PingResults += "An error occured: " + e.Error + Environment.NewLine;
+				tab2PingResults += "An error occured: " + e.Error.Message + Environment.NewLine;
 				((AutoResetEvent)e.UserState).Set();
+				MessageBox.Show(tab2PingResults, "Ping Process", MessageBoxButtons.OK, MessageBoxIcon.Error);
 			}
 			else
 			{
@@ -715,6 +721,7 @@ namespace EVTERO
 			}
 
 			btTab2Done.Visible = true;
+			((Ping)sender).Dispose();
 		}
 
 		#endregion

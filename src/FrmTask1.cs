@@ -373,10 +373,10 @@ namespace EVTERO
         }
 
         /// <summary>
-        /// Asks for confirmation before releasing the form, but only when the close-message setting
-        /// is on.
+        /// Asks for confirmation before the pad closes, but only when the close-message setting
+        /// is on. Asked here, while a No can still keep the pad open.
         /// </summary>
-        protected override void Dispose(bool disposing)
+        protected override void OnFormClosing(FormClosingEventArgs e)
         {
             // Create the yes/no message box.
             String messageBoxText = "Do you want to close Ping-xPert?";
@@ -384,45 +384,47 @@ namespace EVTERO
             MessageBoxButtons Messbutton = MessageBoxButtons.YesNo;
             MessageBoxIcon Messicon = MessageBoxIcon.Question;
             //
-            //
+            // EXIT TEXT.
+            // This is an exact, case-sensitive match with "y". Any other value, including "Y",
+            // skips the prompt, and the close is treated as confirmed.
+            if (ER_Data.closeMessage == "y")
+            {
+                e.Cancel = MessageBox.Show(messageBoxText, caption, Messbutton, Messicon) != DialogResult.Yes;
+            }
+            base.OnFormClosing(e);
+        }
+
+        /// <summary>
+        /// Releases the form; the base form is released even when releasing the components fails.
+        /// </summary>
+        protected override void Dispose(bool disposing)
+        {
             try
             {
-                // EXIT TEXT.
-                DialogResult resultMSG;
-                // This is an exact, case-sensitive match with "y". Any other value, including "Y",
-                // skips the prompt.
-                if (ER_Data.closeMessage == "y")
+                // Ping-xPert Center Forms
+                ER_Data.GlobalPoints.haveFRMTask1 = false;
+                // Components are released only on an explicit dispose, not on finalization.
+                if (disposing)
                 {
-                    resultMSG = MessageBox.Show(messageBoxText, caption, Messbutton, Messicon);
-                }
-                else
-                {
-                    // With no prompt, the close is treated as confirmed.
-                    resultMSG = DialogResult.Yes;
-                }
-                //
-                // Do we want to close the app?
-                if (resultMSG == DialogResult.Yes)
-                {
-                    // Ping-xPert Center Forms
-                    ER_Data.GlobalPoints.haveFRMTask1 = false;
-                    // Components are released only on an explicit dispose, not on finalization.
-                    if (disposing)
+                    if (components != null)
                     {
-                        if (components != null)
-                        {
-                            components.Dispose();
-                            ER_Data.GlobalPoints.haveFRMTask1 = false;
-                        }
+                        components.Dispose();
+                        ER_Data.GlobalPoints.haveFRMTask1 = false;
                     }
-                    // The flag is cleared before and after the base dispose, so other code sees
-                    // the form as gone once disposal starts.
-                    base.Dispose(disposing);
-                    ER_Data.GlobalPoints.haveFRMTask1 = false;
                 }
             }
-            catch
+            catch (Exception ex)
             {
+                // No box from the finalizer's thread.
+                if (disposing)
+                    MessageBox.Show(ex.Message, "Ping-xPert Center Closing", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                // The flag is cleared before and after the base dispose, so other code sees
+                // the form as gone once disposal starts.
+                base.Dispose(disposing);
+                ER_Data.GlobalPoints.haveFRMTask1 = false;
             }
         }
     }

@@ -1,5 +1,6 @@
 using System;
 using System.Linq;
+using System.Net.NetworkInformation;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -60,19 +61,34 @@ namespace EVTERO.Tests
         }
 
         [Fact]
-        public void AHostThatDoesNotAnswerIsCountedAndTheRunEnds()
+        public void FailedRepliesCountAgainstTheirOwnHost()
         {
             using (FrmTask1 pad = Priv.NewPad())
             {
                 AddHost(pad, "127.0.0.1");
-                AddHost(pad, "10.99.99.99");   // times out here
-                Priv.Get<ER_NumericBox>(pad, "qTab2PingCount").NumericValue = 2;
-                Priv.Get<ER_NumericBox>(pad, "qTab2TimeOut").NumericValue = 500;
+                AddHost(pad, "127.0.0.2");
+                Priv.Get<ER_NumericBox>(pad, "qTab2PingCount").NumericValue = 1;
+                Priv.Get<ER_NumericBox>(pad, "qTab2DeadCount").NumericValue = 2;
                 Priv.Call(pad, "Tab2StartPing_Click", pad, EventArgs.Empty);
+                DataGridView results = Priv.Get<DataGridView>(pad, "Tab2dataGridView1");
+                DataGridView group = Priv.Get<DataGridView>(pad, "Tab2dataGridView3");
+                Assert.True(Priv.PumpUntil(() => Priv.DataRows(results) == 2));
+                Func<string[]> dead = () => results.Rows.Cast<DataGridViewRow>()
+                    .Where(r => "is dead".Equals(r.Cells[4].Value)).Select(r => r.Cells[0].Value.ToString()).ToArray();
 
-                Label sent = Priv.Get<Label>(pad, "qTab2PingingCounter");
-                Assert.True(Priv.PumpUntil(() => sent.Text == "4", 5000), "pings sent: " + sent.Text);
-                Assert.Equal(2, Priv.Get<int>(pad, "errorIPCountTab2"));
+                // One loss each: two in all, but no host has reached the dead count.
+                pad.Tab2ShowPingResults(Priv.Reply(IPStatus.DestinationHostUnreachable, "127.0.0.1"));
+                pad.Tab2ShowPingResults(Priv.Reply(IPStatus.DestinationHostUnreachable, "127.0.0.2"));
+                Assert.Empty(dead());
+                pad.Tab2ShowPingResults(Priv.Reply(IPStatus.DestinationHostUnreachable, "127.0.0.1"));
+                Assert.Equal(new[] { "127.0.0.1" }, dead());
+                Assert.Equal(new[] { "2", "1" }, new[] { group.Rows[0].Cells[3].Value, group.Rows[1].Cells[3].Value });
+
+                // A router's answer from outside the group, and Mono's timed-out reply with no address.
+                pad.Tab2ShowPingResults(Priv.Reply(IPStatus.TtlExpired, "127.0.0.254"));
+                Assert.Equal("127.0.0.254", results.Rows[Priv.DataRows(results) - 1].Cells[0].Value);
+                pad.Tab2ShowPingResults(Priv.Reply(IPStatus.TimedOut, null));
+                Assert.Equal(5, Priv.Get<int>(pad, "errorIPCountTab2"));
             }
         }
 
@@ -137,6 +153,9 @@ namespace EVTERO.Tests
             Save("One", "127.0.0.7");
             Assert.True(GroupManageBox.DeleteAllGroups());
             Assert.Empty(GroupRestoreBox.ReadGroups());
+            Assert.True(ER_Util.GroupIP_Save_File_Remove1());
+            using (FrmTask1 pad = Priv.NewPad())
+                Priv.Call(pad, "qGroupLoad_Click", pad, EventArgs.Empty);   // no group file: nothing to load
         }
 
         [Fact]

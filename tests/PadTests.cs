@@ -6,6 +6,7 @@ using System.Linq;
 using System.Net;
 using System.Net.NetworkInformation;
 using System.Reflection;
+using System.Threading;
 using System.Windows.Forms;
 using Qios.DevSuite.Components;
 using Xunit;
@@ -19,13 +20,6 @@ namespace EVTERO.Tests
         {
             Priv.Get<TextBox>(pad, box).Text = text;
             Priv.Call(pad, keyPress, pad, new KeyPressEventArgs('\r'));
-        }
-
-        private static PingReply Reply(IPStatus status)
-        {
-            return (PingReply)typeof(PingReply).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null,
-                new[] { typeof(IPAddress), typeof(byte[]), typeof(PingOptions), typeof(long), typeof(IPStatus) }, null)
-                .Invoke(new object[] { IPAddress.Loopback, new byte[0], null, 0L, status });
         }
 
         [Fact]
@@ -58,7 +52,7 @@ namespace EVTERO.Tests
                 Priv.Get<ER_NumericBox>(pad, "qTab1DeadCount").NumericValue = 2;
                 Priv.Call(pad, "prepPinging", 1);
                 Priv.Set(pad, "Tab1cancel", true);   // no further pings are sent
-                PingReply lost = Reply(IPStatus.TimedOut);
+                PingReply lost = Priv.Reply(IPStatus.TimedOut);
 
                 pad.Tab1ShowPingResults(lost);
                 pad.Tab1ShowPingResults(lost);
@@ -81,8 +75,8 @@ namespace EVTERO.Tests
                 Priv.Get<ER_NumericBox>(pad, "qTab1PingCount").NumericValue = 10;
                 Priv.Call(pad, "prepPinging", 1);
                 Priv.Set(pad, "Tab1cancel", true);   // no further pings are sent
-                pad.Tab1ShowPingResults(Reply(IPStatus.Success));
-                pad.Tab1ShowPingResults(Reply(IPStatus.Success));
+                pad.Tab1ShowPingResults(Priv.Reply(IPStatus.Success));
+                pad.Tab1ShowPingResults(Priv.Reply(IPStatus.Success));
                 Priv.Get<Button>(pad, "qTab1Copy").Focus();   // the user moves on to Copy
                 Priv.PumpUntil(() => false, 300);
                 DataGridView grid = Priv.Get<DataGridView>(pad, "Tab1dataGridView1");
@@ -150,9 +144,15 @@ namespace EVTERO.Tests
                 Priv.Get<TextBox>(pad, "qTab3EndIP").Text = "127.0.0.1";
                 Priv.Call(pad, "Tab3EndIP_Leave", pad, EventArgs.Empty);
                 Priv.Call(pad, "qTab3Resolve_Click", pad, EventArgs.Empty);
-                Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 1 && "" + grid.Rows[0].Cells[1].Value != ""),
-                    Priv.DataRows(grid) + " rows, name '" + grid.Rows[0].Cells[1].Value + "'");
-                Assert.Equal(Dns.GetHostEntry("127.0.0.1").HostName, grid.Rows[0].Cells[1].Value);
+                // A failed reply is shown first: a row with no lookup of its own.
+                pad.Tab3ShowPingResults(Priv.Reply(IPStatus.DestinationHostUnreachable, "127.0.0.9"));
+                int namedOnThread = 0;
+                grid.CellValueChanged += (s, e) => { if (e.ColumnIndex == 1) namedOnThread = Thread.CurrentThread.ManagedThreadId; };
+                Assert.True(Priv.PumpUntil(() => Priv.DataRows(grid) == 2 && "" + grid.Rows[1].Cells[1].Value != ""),
+                    Priv.DataRows(grid) + " rows, name '" + grid.Rows[1].Cells[1].Value + "'");
+                Assert.Equal(Dns.GetHostEntry("127.0.0.1").HostName, grid.Rows[1].Cells[1].Value);
+                Assert.Equal("", grid.Rows[0].Cells[1].Value);
+                Assert.Equal(Thread.CurrentThread.ManagedThreadId, namedOnThread);
 
                 Priv.Call(pad, "Tab3CancelPing_Click", pad, EventArgs.Empty);   // nothing in flight
                 Assert.True(Priv.Get<bool>(pad, "Tab3cancel"));
@@ -172,6 +172,8 @@ namespace EVTERO.Tests
                 Assert.Equal("ping summaries", ER_Data.ToTab);
                 pad.TabControl.ActiveTabPage = Priv.Get<QTabPage>(pad, "qtpTALBEREN_0_Tab1");
                 Assert.Equal("single ping", ER_Data.ToTab);
+                pad.TabControl.ActiveTabPage = Priv.Get<QTabPage>(pad, "qtpTALBEREN_0_Tab4");
+                Assert.Equal(10, Priv.DataRows(grid));   // a second visit shows the block once
             }
         }
 

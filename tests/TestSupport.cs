@@ -1,4 +1,6 @@
 using System;
+using System.Net;
+using System.Net.NetworkInformation;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -52,6 +54,14 @@ namespace EVTERO.Tests
             FrmTask1 pad = new FrmTask1();
             pad.Show();
             return pad;
+        }
+
+        /// <summary>A reply as a finished ping hands it to the pad; a null address is Mono's timed-out reply.</summary>
+        public static PingReply Reply(IPStatus status, string address = "127.0.0.1")
+        {
+            return (PingReply)typeof(PingReply).GetConstructor(BindingFlags.Instance | BindingFlags.NonPublic, null,
+                new[] { typeof(IPAddress), typeof(byte[]), typeof(PingOptions), typeof(long), typeof(IPStatus) }, null)
+                .Invoke(new object[] { address == null ? null : IPAddress.Parse(address), new byte[0], null, 0L, status });
         }
 
         public static int DataRows(DataGridView grid)
