@@ -133,7 +133,7 @@ namespace EVTERO
 			private string						m_sPersistenceFileName;
 			private Queue						m_oStatusBarQueue;
 			/// <summary>
-			/// -1 means no message is waiting to be cleared. Any positive value is the
+			/// -1 means no message is waiting to be cleared. Any other value is the
 			/// Environment.TickCount at which the queue last emptied.
 			/// </summary>
 			private static int					m_iLastMessageShownTime = -1;
@@ -865,8 +865,9 @@ namespace EVTERO
 					if (m_oStatusBarQueue.Count == 0)
 						m_iLastMessageShownTime = Environment.TickCount;
 				}
-				else if (m_iLastMessageShownTime > 0 && m_iLastMessageShownTime + m_iStatusBarLastMessageTime < Environment.TickCount)
+				else if (m_iLastMessageShownTime != -1 && unchecked(Environment.TickCount - m_iLastMessageShownTime) > m_iStatusBarLastMessageTime)
 				{
+					// The unchecked difference stays right after the tick count wraps to negative values.
 					// Resetting to -1 stops the clear from running on every later tick.
 					m_iLastMessageShownTime = -1;
 					qspStatus.Text = "";
@@ -923,6 +924,7 @@ namespace EVTERO
                         widgetDisplay2.Left             = 0;
                         widgetDisplay2.Top              = 0;
                         widgetDisplay2.ShowDialog();
+                        widgetDisplay2.Dispose();
 				    }
 
                     if (e.MenuItem.FullName.ToLower() == "Menu1Jump_Help/Menu1Jump_Help_buy".ToLower())
@@ -991,11 +993,16 @@ namespace EVTERO
                         widgetDisplay2.Left             = 200;
                         widgetDisplay2.Top              = 400;
                         widgetDisplay2.ShowDialog();
+                        widgetDisplay2.Dispose();
                     }
                 }
                 catch (System.Exception ex)
                 {
                     string  exposMsg    = ex.Message.ToString();
+                    result1 = System.Windows.Forms.MessageBox.Show(
+                        exposMsg,
+                        caption1,
+                        buttons1, icon1);
                 }
 
 

@@ -38,17 +38,19 @@ namespace EVTERO
 
             try
             {
-                // Only exceptions that escape the message loop reach the catches below; any error
-                // is swallowed with no report to the user.
+                // Only exceptions that escape the main window's constructor or its message loop
+                // reach the catches below, which show the error to the user.
                 Application.Run(new FrmMain(args_100));
             }
             catch (InvalidOperationException err)
             {
                 string errMsg = err.Message;
+                MessageBox.Show(errMsg, "Ping-xPert Usage Failure.", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
             catch (Exception err)
             {
                 string errMsg = err.Message;
+                MessageBox.Show(errMsg, "Ping-xPert Usage Failure.", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 Application.Exit();
             }
 
