@@ -923,10 +923,10 @@ namespace EVTERO
                         strErrorCode = "Bad Header";
                         break;
                     case IPStatus.BadOption:
-                        strErrorCode = "Bad Destination";
+                        strErrorCode = "Bad Option";
                         break;
                     case IPStatus.BadRoute:
-                        strErrorCode = "Bad Destination";
+                        strErrorCode = "Bad Route";
                         break;
                     case IPStatus.DestinationHostUnreachable:
                         strErrorCode = "Host Unreachable";
@@ -1020,6 +1020,7 @@ namespace EVTERO
                 {
                     storeFile.Close();
                 }
+                ER_Data.GP_File = true;
             }
             catch (UnauthorizedAccessException e)
             {
@@ -1053,7 +1054,7 @@ namespace EVTERO
             {
                 ER_Data.GP_File = false;
             }
-            return true;
+            return ER_Data.GP_File;
         }
 
         public static bool GroupIP_Save_File_Create2()
@@ -1330,6 +1331,22 @@ namespace EVTERO
                 retVal = false;
 
             }
+            catch (IOException e)
+            {
+                string strError = e.Message;
+
+                result1 = MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
+                retVal = false;
+
+            }
+            catch (IsolatedStorageException e)
+            {
+                string strError = e.Message;
+
+                result1 = MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
+                retVal = false;
+
+            }
             return retVal;
         }
 
@@ -1555,6 +1572,8 @@ namespace EVTERO
                                                                                      , storeFile);
                 StreamReader userReader2 = new StreamReader(userStream2);
  
+                // A failed write keeps the result false, so the group file is not removed.
+                retVal = true;
                 while (userReader2.Peek() >= 0)
                 {
                     strData = userReader2.ReadLine();
@@ -1562,14 +1581,13 @@ namespace EVTERO
 
                     if (arrayData[0] != strGroupSelect)
                     {
-                        retVal = GroupIP_Manage_File_Write2(strData);
+                        retVal = GroupIP_Manage_File_Write2(strData) && retVal;
                     }
                 }
 
                 userReader2.Close();
                 userStream2.Close();
                 storeFile.Close();
-                retVal = true;
             }
             catch (UnauthorizedAccessException e)
             {
@@ -1636,18 +1654,18 @@ namespace EVTERO
                                                                                      , storeFile);
                 StreamReader userReader3 = new StreamReader(userStream3);
 
+                // A failed write keeps the result false.
+                retVal = true;
                 while (userReader3.Peek() >= 0)
                 {
                     strData = userReader3.ReadLine();
 
-                    retVal = GroupIP_Manage_File_Write3(strData);
+                    retVal = GroupIP_Manage_File_Write3(strData) && retVal;
                 }
 
                 userReader3.Close();
                 userStream3.Close();
                 storeFile.Close();
-
-            retVal = true;
             }
             catch (UnauthorizedAccessException e)
             {
