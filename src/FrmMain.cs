@@ -793,7 +793,7 @@ namespace EVTERO
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmMain_FormClosing);
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FrmMain_FormClosed);
             this.Load += new System.EventHandler(this.FrmMain_Load);
-            this.SizeChanged += new System.EventHandler(this.FrmTestLab_SizeChanged);
+            this.SizeChanged += new System.EventHandler(this.FrmMain_SizeChanged);
             ((System.ComponentModel.ISupportInitialize)(this.qMainMenu1)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.qtbhToolBarHostTop)).EndInit();
             this.qtbhToolBarHostTop.ResumeLayout(false);
@@ -808,7 +808,7 @@ namespace EVTERO
 
 		#region Main window events and methods
 
-			private void FrmTestLab_SizeChanged(object sender, System.EventArgs e)
+			private void FrmMain_SizeChanged(object sender, System.EventArgs e)
 			{
 				// The sizing grip is shown only when the window is not maximized.
 				qsbStatusBar.SizingGrip = (WindowState != FormWindowState.Maximized);
@@ -818,12 +818,11 @@ namespace EVTERO
 
 			private void SynchronizeKeyBoardState()
 			{
-				// Virtual-key codes: 20 is Caps Lock, 144 is Num Lock, 145 is Scroll Lock. Masking
-				// with 0xffff keeps both the toggle bit and the pressed bit, so the result is true
-				// while the key is toggled on or held down.
-				bool	CapsLock = (GetKeyState(20) & 0xffff) != 0;
-				bool	NumLock = (GetKeyState(144) & 0xffff) != 0;
-				bool	ScrollLock = (GetKeyState(145) & 0xffff) != 0;
+				// Masking with 0xffff keeps both the toggle bit and the pressed bit, so the result
+				// is true while the key is toggled on or held down.
+				bool	CapsLock = (GetKeyState((int)Keys.CapsLock) & 0xffff) != 0;
+				bool	NumLock = (GetKeyState((int)Keys.NumLock) & 0xffff) != 0;
+				bool	ScrollLock = (GetKeyState((int)Keys.Scroll) & 0xffff) != 0;
 
 				if (CapsLock)
 				{

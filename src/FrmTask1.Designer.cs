@@ -28,16 +28,16 @@ namespace EVTERO
 		private AutoResetEvent resetEventTab2 = new AutoResetEvent(false);
 		private AutoResetEvent resetEventTab3 = new AutoResetEvent(false);
 
-		private string Pringerror = "Printing error";
+		private string PrintError = "Printing error";
 		private string PrintErrorCaption = "Ping-xPert Printing";
-		private MessageBoxButtons PrintErrorbuttons = MessageBoxButtons.OK;
+		private MessageBoxButtons PrintErrorButtons = MessageBoxButtons.OK;
 		private MessageBoxIcon PrintErrorIcon = MessageBoxIcon.Error;
 		private DialogResult PrintErrorResult;
 		private DGPrinter gridPrintProc;
 
 		private string m_sLastTheme;
-		private string TAB1HOOST_IP = "";
-		private double TAB3StART_IP;
+		private string TAB1HOST_IP = "";
+		private double TAB3START_IP;
 		private double TAB3END_IP;
 		private double TAB3CURRENT_IP;
 

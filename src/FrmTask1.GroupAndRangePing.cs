@@ -228,13 +228,13 @@ namespace EVTERO
             }
             qTab3StartIP.Text = hostIP;
             //get IP for start of range
-            TAB3StART_IP = ER_Net.convertIPfromString(qTab3StartIP.Text);
+            TAB3START_IP = ER_Net.convertIPfromString(qTab3StartIP.Text);
             SetResolveStuff();
 
-            if (TAB3StART_IP > 0 && TAB3END_IP > 0)
+            if (TAB3START_IP > 0 && TAB3END_IP > 0)
             {
                 // if both ends of range is there get total range
-                double range = (TAB3END_IP - TAB3StART_IP)+1;
+                double range = (TAB3END_IP - TAB3START_IP)+1;
                 qTAB3TotalRange.Text = range.ToString();
             }
         }
@@ -255,10 +255,10 @@ namespace EVTERO
             TAB3END_IP = ER_Net.convertIPfromString(qTab3EndIP.Text);
             SetResolveStuff();
 
-            if (TAB3StART_IP > 0 && TAB3END_IP > 0)
+            if (TAB3START_IP > 0 && TAB3END_IP > 0)
             {
                 // if both ends of range is there get total range
-                double range = (TAB3END_IP - TAB3StART_IP)+1;
+                double range = (TAB3END_IP - TAB3START_IP)+1;
                 qTAB3TotalRange.Text = range.ToString();
             }
         }
@@ -387,13 +387,13 @@ namespace EVTERO
 
                 qTab3StartIP.Text = hostIP;
                 //get IP for start of range
-                TAB3StART_IP = ER_Net.convertIPfromString(qTab3StartIP.Text);
+                TAB3START_IP = ER_Net.convertIPfromString(qTab3StartIP.Text);
                 SetResolveStuff();
 
-                if (TAB3StART_IP > 0 && TAB3END_IP > 0)
+                if (TAB3START_IP > 0 && TAB3END_IP > 0)
                 {
                     // if both ends of range is there get total range
-                    double range = (TAB3END_IP - TAB3StART_IP)+1;
+                    double range = (TAB3END_IP - TAB3START_IP)+1;
                     qTAB3TotalRange.Text = range.ToString();
                 }
             }
@@ -420,10 +420,10 @@ namespace EVTERO
                 TAB3END_IP = ER_Net.convertIPfromString(qTab3EndIP.Text);
                 SetResolveStuff();
 
-                if (TAB3StART_IP > 0 && TAB3END_IP > 0)
+                if (TAB3START_IP > 0 && TAB3END_IP > 0)
                 {
                     // if both ends of range is there get total range
-                    double range = (TAB3END_IP - TAB3StART_IP)+1;
+                    double range = (TAB3END_IP - TAB3START_IP)+1;
                     qTAB3TotalRange.Text = range.ToString();
                 }
             }
@@ -464,14 +464,14 @@ namespace EVTERO
                 qTab3PingingCounter.Text = "0";
                 // The checks run after the grid and lists are cleared, so a rejected range still
                 // leaves an empty result grid.
-                if (!Got_StartIP(TAB3StART_IP)) return;
+                if (!Got_StartIP(TAB3START_IP)) return;
                 if (!Got_EndIP(TAB3END_IP)) return;
                 // endless is not read afterwards.
-                endless = TAB3END_IP - TAB3StART_IP;
-                if (!Got_IPCount(TAB3StART_IP, TAB3END_IP)) return;
-                double range = (TAB3END_IP - TAB3StART_IP) + 1;
+                endless = TAB3END_IP - TAB3START_IP;
+                if (!Got_IPCount(TAB3START_IP, TAB3END_IP)) return;
+                double range = (TAB3END_IP - TAB3START_IP) + 1;
                 qTAB3TotalRange.Text = range.ToString();
-                TAB3CURRENT_IP = TAB3StART_IP;
+                TAB3CURRENT_IP = TAB3START_IP;
                 prepPinging(3);
                 // go through range of host IP's, pinging each
                 for (int j = 0; j < range; j++)
@@ -537,7 +537,7 @@ namespace EVTERO
         
         private void qTab3PingCount_TextChanged(object sender, EventArgs e)
         {
-            double endok = TAB3END_IP - TAB3StART_IP;
+            double endok = TAB3END_IP - TAB3START_IP;
             if (endok < 0)
             {
                 string msg1 = "The START IP range is 'higher' than the END IP range!" + Environment.NewLine
@@ -587,12 +587,12 @@ namespace EVTERO
                 havestuff = Tab3RangeEndoverStart();
             // The total is shown even when validation failed, so it may show stale or negative
             // values.
-            double range = (TAB3END_IP - TAB3StART_IP) + 1;
+            double range = (TAB3END_IP - TAB3START_IP) + 1;
             qTAB3TotalRange.Text = range.ToString();
             if (havestuff)
             {
                 Tab3dataGridView1.Rows.Clear();
-                double range2 = (TAB3END_IP - TAB3StART_IP) + 1;
+                double range2 = (TAB3END_IP - TAB3START_IP) + 1;
                 // Thousand separators are removed before parsing, since the field may display
                 // them.
                 int totalpingit = Convert.ToInt32(qTab3PingCount.Text.Replace(",", ""));
@@ -601,10 +601,10 @@ namespace EVTERO
                 // times, in passes over the whole range.
                 for (int ii = 0; ii < totalpingit; ii++)
                 {
-                    TAB3CURRENT_IP = TAB3StART_IP;
+                    TAB3CURRENT_IP = TAB3START_IP;
                     for (int jj = 0; jj < range2; jj++)
                     {
-                        qTab3StartIP.Text = ER_Net.convertIPnumberIPstring(TAB3StART_IP);
+                        qTab3StartIP.Text = ER_Net.convertIPnumberIPstring(TAB3START_IP);
                         qTab3EndIP.Text = ER_Net.convertIPnumberIPstring(TAB3CURRENT_IP);
                         prepPinging(3);
                         Tab3SendPing();
@@ -656,7 +656,7 @@ namespace EVTERO
             bool bRangeOK = false;
             // Resets the current address as a side effect, before the comparison.
             TAB3CURRENT_IP = 0;
-            if (TAB3StART_IP > TAB3END_IP)
+            if (TAB3START_IP > TAB3END_IP)
             {
                 string msg1 = "The START IP range is 'higher' than the END IP range!" + Environment.NewLine
                          + "Please adjust your input.";

@@ -131,8 +131,8 @@ namespace EVTERO
                 }
                 // In host name mode each distinct address is queued for one asynchronous reverse
                 // lookup. The address is recorded with a " none " placeholder name under the next
-                // index, and xStopx later fills in the real name. The lookup starts after the row is added
-                // and the address recorded, so a fast answer finds both.
+                // index, and Tab3HostNameResolved later fills in the real name. The lookup starts
+                // after the row is added and the address recorded, so a fast answer finds both.
                 if (tab3GetHostName == true)
                 {
                     try
@@ -144,7 +144,7 @@ namespace EVTERO
                             ER_Data.dynaList_HostIP.Add(tab3GetHostNameIndex, address);
                             ER_Data.dynaList_HostName.Add(tab3GetHostNameIndex, " none ");
                             tab3GetHostNameIndex++;
-                            Dns.BeginGetHostEntry(address, new AsyncCallback(this.xStopx), "Lookin up Google");
+                            Dns.BeginGetHostEntry(address, new AsyncCallback(this.Tab3HostNameResolved), null);
                         }
 
                     }
@@ -227,7 +227,7 @@ namespace EVTERO
         /// Callback for Dns.BeginGetHostEntry. It writes the resolved name into dynaList_HostName
         /// and into column 1 of every grid row that holds one of the returned addresses.
         /// </summary>
-        public void xStopx(IAsyncResult ar)
+        public void Tab3HostNameResolved(IAsyncResult ar)
         {
             string address = "";
             string appIP = "";
@@ -238,7 +238,7 @@ namespace EVTERO
             try 
             {
                 // The lookup answers on a pool thread; the lists and the grid belong to the form's thread.
-                if (InvokeRequired) { BeginInvoke(new AsyncCallback(xStopx), ar); return; }
+                if (InvokeRequired) { BeginInvoke(new AsyncCallback(Tab3HostNameResolved), ar); return; }
                 IPHostEntry entry = Dns.EndGetHostEntry(ar);  
                 iCount = entry.AddressList.Length;
                 jCount = ER_Data.dynaList_HostIP.Count;
@@ -266,7 +266,7 @@ namespace EVTERO
             { 
                 string message1 = ex.Message;
             }  
-        }   // xStopx(IAsyncResult ar)
+        }   // Tab3HostNameResolved(IAsyncResult ar)
         #endregion
 
         #region a90 - event methods tab3

@@ -31,11 +31,11 @@ namespace EVTERO
 			{
 				if (qTab1IPList.SelectedIndex == -1)
 				{
-					TAB1HOOST_IP = "";
+					TAB1HOST_IP = "";
 				}
 				else
 				{
-					TAB1HOOST_IP = qTab1IPList.SelectedItem.ToString();
+					TAB1HOST_IP = qTab1IPList.SelectedItem.ToString();
 				}
 			}
 			catch (ArgumentOutOfRangeException tErrorStr)
@@ -65,7 +65,7 @@ namespace EVTERO
 		{
 			if (ER_Data.ToTab != "single ping") return;//Acts as a guard, stopping unforseen interactions with clicking on this tab.
 
-			if (string.IsNullOrEmpty(TAB1HOOST_IP))
+			if (string.IsNullOrEmpty(TAB1HOST_IP))
 			{
 				const string message = "Missing 'Host IP' entry!"
 												 + "\r\n"
@@ -117,7 +117,7 @@ namespace EVTERO
 				int qTab1TimeOut = Convert.ToInt32(this.qTab1TimeOut.Text.Replace(",", ""));//used in Ping class
 				sendInterval1 = Convert.ToInt32(this.qTab1SendInterval.Text.Replace(",", ""));//sends a ping to destination in 'x' time
 
-				pingSender.SendAsync(TAB1HOOST_IP, qTab1TimeOut, buffer, options, resetEventTab1);
+				pingSender.SendAsync(TAB1HOST_IP, qTab1TimeOut, buffer, options, resetEventTab1);
 			}
 			catch
 			{
@@ -180,7 +180,7 @@ namespace EVTERO
 				if (pingResponse.Status == IPStatus.Success)
 				{
 					if (errorIPCountTab1 != 0) errorPercentageTab1 = errorIPCountTab1 * 100 / pingsSentTab1;
-					Tab1dataGridView1.Rows.Add(TAB1HOOST_IP,
+					Tab1dataGridView1.Rows.Add(TAB1HOST_IP,
 														qTab1HostName.Text,
 														String.Format("{0,10:G}", pingsSentTab1.ToString()),
 														errorIPCountTab1.ToString(),
@@ -195,7 +195,7 @@ namespace EVTERO
 					errorIPCountTab1++;
 					if (errorIPCountTab1 != 0) errorPercentageTab1 = errorIPCountTab1 * 100 / pingsSentTab1;
 					reasonTab1 = ER_Util.qTabxGetReasonCode(pingResponse.Status);
-					Tab1dataGridView1.Rows.Add(TAB1HOOST_IP,
+					Tab1dataGridView1.Rows.Add(TAB1HOST_IP,
 														qTab1HostName.Text,
 														String.Format("{0,10:G}", pingsSentTab1.ToString()),
 														errorIPCountTab1.ToString(),
@@ -208,7 +208,7 @@ namespace EVTERO
 					Tab1dataGridView1.Rows[rowCount - 2].Selected = true;
 					if (errorIPCountTab1 == Convert.ToInt32(qTab1DeadCount.NumericValue))
 					{
-						Tab1dataGridView1.Rows.Add(TAB1HOOST_IP,
+						Tab1dataGridView1.Rows.Add(TAB1HOST_IP,
 							qTab1HostName.Text,
 							String.Format("{0,10:G}", pingsSentTab1.ToString()),
 							"IP connection",

@@ -134,7 +134,7 @@ namespace EVTERO
 				string excp = excep.Message.ToString();
 				// Every exception is reported as a missing printer. The number in the message (114
 				// to 129) is the only way to tell which handler failed.
-				PrintErrorResult = MessageBox.Show( Pringerror + " 114. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 114. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab1Grid1PrintDocument_PrintPage
 		public void Tab2Grid1PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -147,7 +147,7 @@ namespace EVTERO
 			catch (Exception excep)
 			{
 				string excp = excep.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 115. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 115. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab2Grid1PrintDocument_PrintPage
 		public void Tab3Grid1PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -160,7 +160,7 @@ namespace EVTERO
 			catch (Exception excep)
 			{
 				string excp = excep.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 116. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 116. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab3Grid1PrintDocument_PrintPage
 		public void Tab4Grid1PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -173,7 +173,7 @@ namespace EVTERO
 			catch (Exception excep)
 			{
 				string excp = excep.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 117. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 117. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab4Grid1PrintDocument_PrintPage
 
@@ -219,7 +219,7 @@ namespace EVTERO
 			catch(Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 118. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 118. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -259,7 +259,7 @@ namespace EVTERO
 			catch(Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 119. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 119. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -300,7 +300,7 @@ namespace EVTERO
 			catch(Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 120. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 120. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -330,7 +330,7 @@ namespace EVTERO
 			catch(Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 121. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 121. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -349,7 +349,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 122. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 122. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab1_Click
 		public void PrintTab1Preview_Click(object sender, System.EventArgs e)
@@ -370,7 +370,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 123. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 123. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab1Preview_Click
 		public void PrintTab2_Click(object sender, System.EventArgs e)
@@ -386,7 +386,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 124. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 124. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab2_Click
 		public void PrintTab2Preview_Click(object sender, System.EventArgs e)
@@ -407,7 +407,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 125. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 125. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab2Preview_Click
 		public void PrintTab3_Click(object sender, System.EventArgs e)
@@ -423,7 +423,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 126. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 126. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab3_Click
 		public void PrintTab3Preview_Click(object sender, System.EventArgs e)
@@ -444,7 +444,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 127. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 127. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab3Preview_Click
 		public void PrintTab4_Click(object sender, System.EventArgs e)
@@ -460,7 +460,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 128. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 128. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab4_Click
 		public void PrintTab4Preview_Click(object sender, System.EventArgs e)
@@ -481,7 +481,7 @@ namespace EVTERO
 			catch (Exception ex)
 			{
 				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( Pringerror + " 129. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorbuttons, PrintErrorIcon);
+				PrintErrorResult = MessageBox.Show( PrintError + " 129. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab4Preview_Click
 		private void prepPinging(int Tab)
@@ -606,7 +606,7 @@ namespace EVTERO
 			qTab1IPList.Items.Clear();
             Tab1dataGridView1.ClearSelection();
             Tab1dataGridView1.Rows.Clear();
-			TAB1HOOST_IP = "";
+			TAB1HOST_IP = "";
 			btTab1Done.Visible = false;
 			ER_Data.ToTab = "single ping";
 		} // end Tab1HostName_MouseClick
@@ -683,7 +683,7 @@ namespace EVTERO
 						qTab1IPList.Items.Add(ipString);
 						// The first resolved address becomes the default ping target. When there
 						// is a second address, the labels asking the user to pick one are shown.
-						if(i == 0) TAB1HOOST_IP = ipString;
+						if(i == 0) TAB1HOST_IP = ipString;
 						// 
 						if(i == 1)qTAB1NeedIPLabel1.Visible = true;
 						if(i == 1)qTAB1NeedIPLabel2.Visible = true;

@@ -47,7 +47,7 @@ namespace EVTERO.Tests
         {
             using (FrmTask1 pad = Priv.NewPad())
             {
-                Priv.Set(pad, "TAB1HOOST_IP", "127.0.0.1");
+                Priv.Set(pad, "TAB1HOST_IP", "127.0.0.1");
                 Priv.Get<ER_NumericBox>(pad, "qTab1PingCount").NumericValue = 10;
                 Priv.Get<ER_NumericBox>(pad, "qTab1DeadCount").NumericValue = 2;
                 Priv.Call(pad, "prepPinging", 1);
@@ -71,7 +71,7 @@ namespace EVTERO.Tests
         {
             using (FrmTask1 pad = Priv.NewPad())
             {
-                Priv.Set(pad, "TAB1HOOST_IP", "127.0.0.1");
+                Priv.Set(pad, "TAB1HOST_IP", "127.0.0.1");
                 Priv.Get<ER_NumericBox>(pad, "qTab1PingCount").NumericValue = 10;
                 Priv.Call(pad, "prepPinging", 1);
                 Priv.Set(pad, "Tab1cancel", true);   // no further pings are sent
