@@ -32,7 +32,6 @@ namespace EVTERO
 		private string PrintErrorCaption = "Ping-xPert Printing";
 		private MessageBoxButtons PrintErrorButtons = MessageBoxButtons.OK;
 		private MessageBoxIcon PrintErrorIcon = MessageBoxIcon.Error;
-		private DialogResult PrintErrorResult;
 		private DGPrinter gridPrintProc;
 
 		private string m_sLastTheme;

@@ -36,7 +36,7 @@ namespace EVTERO
                         // Column 2 of grid3 holds this address's reply count as text; it must
                         // parse as an integer or Convert throws.
                         sIPcount = Tab2dataGridView3.Rows[gridIndex].Cells[2].Value.ToString();
-                        i2 = Convert.ToInt32(sIPcount.ToString()) + 1;
+                        i2 = Convert.ToInt32(sIPcount) + 1;
                         Tab2dataGridView3.Rows[gridIndex].Cells[2].Value = i2.ToString();
                     }
                 }
@@ -73,8 +73,6 @@ namespace EVTERO
                         string.Format("{0,10:G}", reasonTab2),
                         qTab2TTL.Text, qTab2SendBuffer.Text, isFragmentedTab2);
                 }
-                // c is not read afterwards.
-                int c = Tab2dataGridView1.RowCount;
                 // gridIndex is set only when the address matched a grid3 row above; a reply from
                 // an address outside the group (a router's TTL expiry, say) is shown but counted
                 // against no host.
@@ -219,8 +217,7 @@ namespace EVTERO
         {
             if (String.IsNullOrEmpty(qTab3StartIP.Text))
                 return;
-            string hostIP = "";
-            hostIP = checkHostIPTab3(qTab3StartIP.Text);
+            string hostIP = checkHostIPTab3(qTab3StartIP.Text);
             if (String.IsNullOrEmpty(hostIP))
             {
                 qTab3StartIP.Text += " ** in error **";
@@ -243,8 +240,7 @@ namespace EVTERO
         {
             if (String.IsNullOrEmpty(qTab3EndIP.Text))
                 return;
-            string hostIP = "";
-            hostIP = checkHostIPTab3(qTab3EndIP.Text);
+            string hostIP = checkHostIPTab3(qTab3EndIP.Text);
             if (String.IsNullOrEmpty(hostIP))
             {
                 qTab3EndIP.Text += " ** in error **";
@@ -280,7 +276,6 @@ namespace EVTERO
             string caption = "Host IP Check";
             MessageBoxButtons button = MessageBoxButtons.OK;
             MessageBoxIcon icon = MessageBoxIcon.Error;
-            DialogResult result;
 
             if (hostIP != "")
             {
@@ -301,47 +296,43 @@ namespace EVTERO
                             + "Entry must be in the form [aaa.bbb.  IP],"
                             + Environment.NewLine
                             + "i.e. aaa.bbb.ccc.ddd or aaa:bbb::  !";
-                        result = MessageBox.Show(msg, caption, button, icon);
+                        MessageBox.Show(msg, caption, button, icon);
                         sIP = "";
                         return sIP;
                     }
                     sIP = Ips[0].ToString();
                 }
-                catch (ArgumentNullException anx)
+                catch (ArgumentNullException)
                 {
-                    sIP = anx.ToString();
-                    result = MessageBox.Show(msg, caption, button, icon);
+                    MessageBox.Show(msg, caption, button, icon);
                     sIP = "";
                 }
-                catch (SocketException sx)
+                catch (SocketException)
                 {
-                    sIP = sx.ToString();
                     msg = "'Host IP' not known."
                         + Environment.NewLine
                         + "Entry must be in the form of [aaa.bbb.  IP],"
                         + Environment.NewLine
                         + "or [aaa:bbb:: ...  IP]!";
-                    result = MessageBox.Show(msg, caption, button, icon);
+                    MessageBox.Show(msg, caption, button, icon);
                     sIP = "";
                 }
-                catch (ArgumentOutOfRangeException aex)
+                catch (ArgumentOutOfRangeException)
                 {
                     // The order of these catch blocks matters: ArgumentOutOfRangeException derives
                     // from ArgumentException, so it must come first to get its own message.
-                    sIP = aex.ToString();
                     string ipTooLongMsg = "IP input string too long ( " + hostIP.Length.ToString()
                      + " char. )"
                      + Environment.NewLine
                      + Environment.NewLine;
                     msg = ipTooLongMsg + msg;
 
-                    result = MessageBox.Show(msg, caption, button, icon);
+                    MessageBox.Show(msg, caption, button, icon);
                     sIP = "";
 
                 }
-                catch (ArgumentException argex)
+                catch (ArgumentException)
                 {
-                    sIP = argex.ToString();
                     string ipZeroMsg = "IP evaluated to 'Zero', and is invalid"
                     + Environment.NewLine
                     + "Please check 'Help --> Online Help' for more information."
@@ -349,13 +340,13 @@ namespace EVTERO
                     + Environment.NewLine;
                     msg = ipZeroMsg + msg;
 
-                    result = MessageBox.Show(msg, caption, button, icon);
+                    MessageBox.Show(msg, caption, button, icon);
                     sIP = "";
 
                 }
                 catch
                 {
-                    result = MessageBox.Show(msg, caption, button, icon);
+                    MessageBox.Show(msg, caption, button, icon);
                     sIP = "";
                 }
 
@@ -363,7 +354,7 @@ namespace EVTERO
             else
             {
                 sIP = "";
-                result = MessageBox.Show(msg, caption, button, icon);
+                MessageBox.Show(msg, caption, button, icon);
             }
             return sIP;
         }
@@ -371,14 +362,13 @@ namespace EVTERO
         private void Tab3StartIP_KeyPress(object sender, KeyPressEventArgs e)
         {
             bool bKeyTest = false;
-            // Enter (13) and Tab (9) commit the entry, matching what leaving the field does.
-            if (e.KeyChar == 13) { bKeyTest = true; }
-            if (e.KeyChar == 9) { bKeyTest = true; }
+            // Enter and Tab commit the entry, matching what leaving the field does.
+            if (e.KeyChar == '\r') { bKeyTest = true; }
+            if (e.KeyChar == '\t') { bKeyTest = true; }
             if (bKeyTest)
             {
                 if (String.IsNullOrEmpty(qTab3StartIP.Text)) return;
-                string hostIP = "";
-                hostIP = checkHostIPTab3(qTab3StartIP.Text);
+                string hostIP = checkHostIPTab3(qTab3StartIP.Text);
                 if (String.IsNullOrEmpty(hostIP))
                 {
                     qTab3StartIP.Text += " ** in error **";
@@ -402,13 +392,12 @@ namespace EVTERO
         private void Tab3EndIP_KeyPress(object sender, KeyPressEventArgs e)
         {
             bool bKeyTest = false;
-            if (e.KeyChar == 13) { bKeyTest = true; }
-            if (e.KeyChar == 9) { bKeyTest = true; }
+            if (e.KeyChar == '\r') { bKeyTest = true; }
+            if (e.KeyChar == '\t') { bKeyTest = true; }
             if (bKeyTest)
             {
                 if (String.IsNullOrEmpty(qTab3EndIP.Text)) return;
-                string hostIP = "";
-                hostIP = checkHostIPTab3(qTab3EndIP.Text);
+                string hostIP = checkHostIPTab3(qTab3EndIP.Text);
                 if (String.IsNullOrEmpty(hostIP))
                 {
                     qTab3EndIP.Text += " ** in error **";
@@ -449,7 +438,6 @@ namespace EVTERO
             else
             {
                 btTab3Done.Visible = false;
-                double endless = 0;
                 Tab3dataGridView1.Columns[1].Visible = true;
                 Tab3dataGridView1.Columns[2].Visible = true;
                 for (int col = 3; col <= 8; col++)
@@ -466,8 +454,6 @@ namespace EVTERO
                 // leaves an empty result grid.
                 if (!Got_StartIP(TAB3START_IP)) return;
                 if (!Got_EndIP(TAB3END_IP)) return;
-                // endless is not read afterwards.
-                endless = TAB3END_IP - TAB3START_IP;
                 if (!Got_IPCount(TAB3START_IP, TAB3END_IP)) return;
                 double range = (TAB3END_IP - TAB3START_IP) + 1;
                 qTAB3TotalRange.Text = range.ToString();
@@ -488,13 +474,12 @@ namespace EVTERO
             bool bGotStart = true;
             MessageBoxButtons button = MessageBoxButtons.OK;
             MessageBoxIcon icon = MessageBoxIcon.Warning;
-            DialogResult result;
             string caption = "Host IP entry validation";
             if (startip == 0)
             {
                 string msg1 = "No 'Start' IP range given!" + Environment.NewLine
                              + "Please adjust your input.";
-                result = MessageBox.Show(msg1, caption, button, icon);
+                MessageBox.Show(msg1, caption, button, icon);
                 bGotStart = false;
             }
             return bGotStart;
@@ -505,13 +490,12 @@ namespace EVTERO
             bool bGotEnd = true;
             MessageBoxButtons button = MessageBoxButtons.OK;
             MessageBoxIcon icon = MessageBoxIcon.Warning;
-            DialogResult result;
             string caption = "Host IP entry validation";
             if (endip == 0)
             {
                 string msg1 = "No 'End' IP range given!" + Environment.NewLine
                              + "Please adjust your input.";
-                result = MessageBox.Show(msg1, caption, button, icon);
+                MessageBox.Show(msg1, caption, button, icon);
                 bGotEnd = false;
             }
             return bGotEnd;
@@ -522,14 +506,13 @@ namespace EVTERO
             bool bRange = true;
             MessageBoxButtons button = MessageBoxButtons.OK;
             MessageBoxIcon icon = MessageBoxIcon.Warning;
-            DialogResult result;
             string caption = "Host IP entry validation";
             // End below start is refused; equal ends are a one-address range.
             if (iEnd - iStart < 0)
             {
                 string msg1 = "The START IP range is 'higher' than the END IP range!" + Environment.NewLine
                          + "Please adjust your input.";
-                result = MessageBox.Show(msg1, caption, button, icon);
+                MessageBox.Show(msg1, caption, button, icon);
                 bRange = false;
             }
             return bRange;
@@ -545,7 +528,7 @@ namespace EVTERO
                 string caption = "Host IP entry validation";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Warning;
-                DialogResult result = MessageBox.Show(msg1, caption, button, icon);
+                MessageBox.Show(msg1, caption, button, icon);
             }
             else
             {
@@ -624,9 +607,7 @@ namespace EVTERO
                 string caption = "Host IP entry validation";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Error;
-                DialogResult result = MessageBox.Show(msg1, caption, button, icon);
-                if (result == DialogResult.OK)
-                    bRangeOK = false;
+                MessageBox.Show(msg1, caption, button, icon);
                 bRangeOK = false;
             }
             else
@@ -642,9 +623,7 @@ namespace EVTERO
                 string caption = "Host IP entry validation";
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Error;
-                DialogResult result = MessageBox.Show(msg1, caption, button, icon);
-                if (result == DialogResult.OK)
-                    bRangeOK = false;
+                MessageBox.Show(msg1, caption, button, icon);
                 bRangeOK = false;
             }
             else
@@ -664,9 +643,7 @@ namespace EVTERO
                 MessageBoxButtons button = MessageBoxButtons.OK;
                 MessageBoxIcon icon = MessageBoxIcon.Warning;
                 bRangeOK = false;
-                DialogResult result = MessageBox.Show(msg1, caption, button, icon);
-                if (result == DialogResult.OK)
-                    bRangeOK = false;
+                MessageBox.Show(msg1, caption, button, icon);
             }
             else
                 bRangeOK = true;

@@ -16,7 +16,7 @@ namespace EVTERO
 {
     public partial class FrmTask1 : System.Windows.Forms.Form
     {
-        #region a00 - support data
+        #region Support data
 
         public static int sendInterval1 = 0;
         public static bool tab3GetHostName = false;
@@ -40,7 +40,7 @@ namespace EVTERO
         private static System.Windows.Forms.Timer myTimer = new System.Windows.Forms.Timer();
         #endregion
 
-        #region a20 - tab2 methods
+        #region Tab 2 settings
 
         public static class globalIPValuesTab2  
         { 
@@ -54,15 +54,7 @@ namespace EVTERO
         }
         #endregion
 
-        #region a30 - tab3 methods
-        #endregion
-
-        #region a40 - data methods
-
-
-        #endregion
-
-        #region a60 - presentation methods
+        #region Tab 3 results
 
 
         public void Tab3ShowPingResults(PingReply pingResponse)
@@ -221,7 +213,7 @@ namespace EVTERO
 
         #endregion
 
-        #region a80 - object handling methods
+        #region Tab 3 host name lookup
 
         /// <summary>
         /// Callback for Dns.BeginGetHostEntry. It writes the resolved name into dynaList_HostName
@@ -243,7 +235,7 @@ namespace EVTERO
                 iCount = entry.AddressList.Length;
                 jCount = ER_Data.dynaList_HostIP.Count;
               
-                hostName = entry.HostName.ToString();
+                hostName = entry.HostName;
                 
                 for(int i = 0; i < iCount; i++)
                 { 
@@ -262,14 +254,13 @@ namespace EVTERO
                     }
                 }
             }
-            catch (Exception ex) 
+            catch (Exception) 
             { 
-                string message1 = ex.Message;
             }  
         }   // Tab3HostNameResolved(IAsyncResult ar)
         #endregion
 
-        #region a90 - event methods tab3
+        #region Tab 3 events
 
         void qTab3Copy_Click(object sender, EventArgs e)
         {
@@ -302,34 +293,34 @@ namespace EVTERO
         }  // qTab3Copy_Click(object sender, EventArgs e)
         #endregion
 
-        #region a100 - event methods tab2
+        #region Tab 2 events
 
         // populate global IP properties.  these properties will be used when adding rows to the DG (via sub ips).
 
         private void qTab2PingCount_TextChanged(object sender, EventArgs e)
         {
-            ((FrmTask1.globalIPValuesTab2.pbTAB2PingCount)) =
-                Convert.ToInt32(((qTab2PingCount.Text)).Replace(",", "")).ToString();
+            globalIPValuesTab2.pbTAB2PingCount =
+                Convert.ToInt32(qTab2PingCount.Text.Replace(",", "")).ToString();
 
-            ((FrmTask1.globalIPValuesTab2.pbTAB2Dead)) =
-                Convert.ToInt32(((qTab2DeadCount.Text)).Replace(",", "")).ToString();
+            globalIPValuesTab2.pbTAB2Dead =
+                Convert.ToInt32(qTab2DeadCount.Text.Replace(",", "")).ToString();
 
-            ((FrmTask1.globalIPValuesTab2.pbTAB2TTL)) =
-                Convert.ToInt32(((qTab2TTL.Text)).Replace(",", "")).ToString();
+            globalIPValuesTab2.pbTAB2TTL =
+                Convert.ToInt32(qTab2TTL.Text.Replace(",", "")).ToString();
 
-            ((FrmTask1.globalIPValuesTab2.pbTAB2Buffer)) =
-                Convert.ToInt32(((qTab2SendBuffer.Text)).Replace(",", "")).ToString();
+            globalIPValuesTab2.pbTAB2Buffer =
+                Convert.ToInt32(qTab2SendBuffer.Text.Replace(",", "")).ToString();
 
-            ((FrmTask1.globalIPValuesTab2.pbTAB2Interval)) =
-                Convert.ToInt32(((qTab2SendInterval.Text)).Replace(",", "")).ToString();
+            globalIPValuesTab2.pbTAB2Interval =
+                Convert.ToInt32(qTab2SendInterval.Text.Replace(",", "")).ToString();
 
-            ((FrmTask1.globalIPValuesTab2.pbTAB2TimeOut)) =
-                Convert.ToInt32(((qTab2TimeOut.Text)).Replace(",", "")).ToString();
+            globalIPValuesTab2.pbTAB2TimeOut =
+                Convert.ToInt32(qTab2TimeOut.Text.Replace(",", "")).ToString();
 
-            ((FrmTask1.globalIPValuesTab2.pbTAB2Frag)) =  "No";
+            globalIPValuesTab2.pbTAB2Frag =  "No";
             // The fragment flag is stored as the text "Yes" or "No", not as a bool.
             if (qTab2Fragment_Yes.Checked == true)
-                ((FrmTask1.globalIPValuesTab2.pbTAB2Frag)) = "Yes";
+                globalIPValuesTab2.pbTAB2Frag = "Yes";
 
         }   // qTab2PingCount_TextChanged(object sender, EventArgs e)
 
@@ -347,40 +338,38 @@ namespace EVTERO
                 ER_Data.Tab2hostIPArray.Add(Convert.ToString(row.Cells[0].Value));
                 ER_Data.Tab2hostNameArray.Add(Convert.ToString(row.Cells[1].Value));
             }
-            GroupSaveBox x = new GroupSaveBox();
-            x.Left = 0;
-            x.Top = 0;
-            x.ShowDialog();
-            x.Dispose();
+            GroupSaveBox saveBox = new GroupSaveBox();
+            saveBox.Left = 0;
+            saveBox.Top = 0;
+            saveBox.ShowDialog();
+            saveBox.Dispose();
         }
 
         void qGroupRestore_Click(object sender, EventArgs e)
         {
-            GroupRestoreBox x = new GroupRestoreBox();
-            x.Left = 0;
-            x.Top = 0;
-            x.ShowDialog();
-            x.Dispose();
+            GroupRestoreBox restoreBox = new GroupRestoreBox();
+            restoreBox.Left = 0;
+            restoreBox.Top = 0;
+            restoreBox.ShowDialog();
+            restoreBox.Dispose();
 
             // The group chosen in the dialog reaches Get_Load_String through
-            // ER_Data.iSelectedRecord_ISS, not through this local.
-            string inString = ER_Data.GroupName;
-            bool success1 = Get_Load_String();
+            // ER_Data.iSelectedRecord_ISS.
+            Get_Load_String();
         }
 
         void qGroupDelete_Click(object sender, EventArgs e)
         {
-            GroupManageBox x = new GroupManageBox();
-            x.Left = 0;
-            x.Top = 0;
-            x.ShowDialog();
-            x.Dispose();
+            GroupManageBox manageBox = new GroupManageBox();
+            manageBox.Left = 0;
+            manageBox.Top = 0;
+            manageBox.ShowDialog();
+            manageBox.Dispose();
         }  // qGroup_Delete(w/data)_Click
      
         void qGroupLoad_Click(object sender, EventArgs e)
         {
-            bool success = Get_Load_String();
-            return;
+            Get_Load_String();
         } 
  
         /// <summary>
@@ -399,8 +388,6 @@ namespace EVTERO
 
             var isoStoreFile = IsolatedStorageFile.GetStore(
                         IsolatedStorageScope.User | IsolatedStorageScope.Domain | IsolatedStorageScope.Assembly, null, null);
-            IsolatedStorageFile.GetStore(
-                        IsolatedStorageScope.User | IsolatedStorageScope.Domain | IsolatedStorageScope.Assembly, null, null);
             if (isoStoreFile.GetFileNames(ER_Data.ISOLATED_FILE_NAME).Length == 0) return false;
             IsolatedStorageFileStream isoStream = new IsolatedStorageFileStream(ER_Data.ISOLATED_FILE_NAME, FileMode.Open, FileAccess.Read, isoStoreFile);
             StreamReader reader = new StreamReader(isoStream);
@@ -409,7 +396,7 @@ namespace EVTERO
             {  
                 instring = reader.ReadLine();   // header values
                 arrayIP = instring.Split('!', '\t');
-                hostCount = Convert.ToInt32(arrayIP[2].ToString());
+                hostCount = Convert.ToInt32(arrayIP[2]);
 
                 if (arrayIP[1] == ER_Data.iSelectedRecord_ISS)
                 {
@@ -471,10 +458,7 @@ namespace EVTERO
             string message, caption;
             MessageBoxButtons buttons;
             MessageBoxIcon icon;
-            DialogResult result;
-            string index;
             int iCount;
-            int iCount1;
             
             message = "There needs to be a 'Host Name' entry" + System.Environment.NewLine + 
                         "in the form of [name.ext]," + System.Environment.NewLine + 
@@ -513,24 +497,22 @@ namespace EVTERO
                     }
                 }
             }
-            catch (ArgumentOutOfRangeException ex)
+            catch (ArgumentOutOfRangeException)
             {
-                index = ex.ToString();
-                result = MessageBox.Show(message, caption, buttons, icon);
+                MessageBox.Show(message, caption, buttons, icon);
             }
-            catch (ArgumentException exa)
+            catch (ArgumentException)
             {
-                index = exa.ToString();
-                result = MessageBox.Show(message, caption, buttons, icon);
+                MessageBox.Show(message, caption, buttons, icon);
             }
             catch
             {
-                result = MessageBox.Show(message, caption, buttons, icon);
+                MessageBox.Show(message, caption, buttons, icon);
             }
         }  // qTab2IPListSelectAll_Click
         #endregion
 
-        #region a110 - control events
+        #region Tab control events
 
         void qtcTask1_Click(object sender, EventArgs e)
         {
@@ -552,22 +534,20 @@ namespace EVTERO
             {
                 ER_Data.FromTab = e.FromPage.Text.ToLower();
             }
-            catch (Exception er)
+            catch (Exception)
             {
-                string error_message = er.Message;
             }
             try
             {
                 ER_Data.ToTab = e.ToPage.Text.ToLower();
             }
-            catch (Exception er)
+            catch (Exception)
             {
-                string error_message = er.Message;
             }
         }  // qtcTask1_HotPageChanged(object sender, QTabPageChangeEventArgs e)
         #endregion
 
-        #region a120 - fire & stay dooney events
+        #region Tab control mouse events
 
         void qtcTask1_Click(object sender, MouseEventArgs e)
         {
@@ -579,7 +559,7 @@ namespace EVTERO
 
         #endregion
 
-        #region a130 - who might be idle events
+        #region Done button events
 
         void btTab1Done_Click(object sender, EventArgs e)
         {

@@ -38,24 +38,17 @@ namespace EVTERO
 					TAB1HOST_IP = qTab1IPList.SelectedItem.ToString();
 				}
 			}
-			catch (ArgumentOutOfRangeException tErrorStr)
+			catch (ArgumentOutOfRangeException)
 			{
-				// ReSharper disable once UnusedVariable
-				String errorStr = tErrorStr.ToString();
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 			}
-			catch (ArgumentException tErrorStr)
+			catch (ArgumentException)
 			{
-				// ReSharper disable once UnusedVariable
-				String errorStr = tErrorStr.ToString();
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 			}
 			catch//if entry not valid
 			{
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 
 			}
 			btTab1Done.Visible = false;
@@ -76,8 +69,7 @@ namespace EVTERO
 				const string caption = "Host IP entry validation";
 				var buttons = MessageBoxButtons.OK;
 				var icon = MessageBoxIcon.Error;
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 				return;
 			}
 
@@ -130,8 +122,7 @@ namespace EVTERO
 				const string caption = "Host IP entry validation";
 				var buttons = MessageBoxButtons.OK;
 				var icon = MessageBoxIcon.Error;
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 				btTab1Done.Visible = false;
 			}
 			btTab1Done.Visible = true;
@@ -254,8 +245,7 @@ namespace EVTERO
 			const string caption = "Ping Process";
 			var buttons = MessageBoxButtons.OK;
 			var icon = MessageBoxIcon.Information;
-			// ReSharper disable once UnusedVariable
-			var diagRes = MessageBox.Show(message, caption, buttons, icon);
+			MessageBox.Show(message, caption, buttons, icon);
 			btTab1Done.Visible = true;
 		}
 
@@ -338,9 +328,6 @@ namespace EVTERO
 
 		private void checkHostNameTab2(string hostName)
 		{
-			// ReSharper disable once UnusedVariable
-			String errorStr = "";
-
 			const string message = "Valid 'Host Name' / 'Host IP' entry missing"
 											 + "\r\n"
 											 + "\r\n"
@@ -375,8 +362,7 @@ namespace EVTERO
 															+ "Entry must be in the form of [name.ext] / [aaa.bbb.  IP],"
 															+ "\r\n"
 															+ "i.e. yahoo.com or aaa.bbb.ccc.ddd or aaa:bbb::!";
-							// ReSharper disable once UnusedVariable
-							var diagRes1 = MessageBox.Show(message1, caption, buttons, icon);
+							MessageBox.Show(message1, caption, buttons, icon);
 							return;
 						}
 					}
@@ -399,55 +385,41 @@ namespace EVTERO
 					qTab2IPList.EndUpdate();
 					return;
 				}
-				catch (ArgumentNullException tErrorStr)
+				catch (ArgumentNullException)
 				{
-					errorStr = tErrorStr.ToString();
-					// ReSharper disable once UnusedVariable
-					var diagRes = MessageBox.Show(message, caption, buttons, icon);
+					MessageBox.Show(message, caption, buttons, icon);
 				}
-				catch (System.Net.Sockets.SocketException tErrorStr)
+				catch (System.Net.Sockets.SocketException)
 				{
-					errorStr = tErrorStr.ToString();
-
 					const string message1 = "'Host Name' / 'Host IP' not known."
 													+ "\r\n"
 													+ "Entry must be in the form of [name.ext] / [aaa.bbb.  IP],"
 													+ "\r\n"
 													+ "i.e. yahoo.com or aaa.bbb.ccc.ddd or aaa:bbb::!";
-					// ReSharper disable once UnusedVariable
-					var diagRes = MessageBox.Show(message1, caption, buttons, icon);
+					MessageBox.Show(message1, caption, buttons, icon);
 				}
-				catch (ArgumentOutOfRangeException tErrorStr)
+				catch (ArgumentOutOfRangeException)
 				{
-					errorStr = tErrorStr.ToString();
-
 					string message2 = "IP input string too long ( " + hostName.Length + " char. )" + "\r\n" + "\r\n";
 					message2 += message;
-
-					// ReSharper disable once UnusedVariable
-					var diagRes2 = MessageBox.Show(message2, caption, buttons, icon);
+					MessageBox.Show(message2, caption, buttons, icon);
 				}
-				catch (ArgumentException tErrorStr)
+				catch (ArgumentException)
 				{
-					errorStr = tErrorStr.ToString();
 					string message2 = "IP evaluated to 'Zero', and is invalid" + "\r\n" +
 											  "Please check 'Help --> Online Help' for more information."
 											  + "\r\n" + "\r\n";
 					message2 += message;
-					// ReSharper disable once UnusedVariable
-					var diagRes2 = MessageBox.Show(message2, caption, buttons, icon);
+					MessageBox.Show(message2, caption, buttons, icon);
 				}
 				catch
 				{
-					// ReSharper disable once UnusedVariable
-					var diagRes = MessageBox.Show(message, caption, buttons, icon);
+					MessageBox.Show(message, caption, buttons, icon);
 				}
 			}
 			else
 			{
-				errorStr = "";
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 			}
 			btTab2Done.Visible = false;
 		}
@@ -526,25 +498,18 @@ namespace EVTERO
 					}
 				}
 			}
-			catch (ArgumentOutOfRangeException tErrorStr)
+			catch (ArgumentOutOfRangeException)
 			{
-				// ReSharper disable once UnusedVariable
-				String errorStr = tErrorStr.ToString();
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 			}
-			catch (ArgumentException tErrorStr)
+			catch (ArgumentException)
 			{
-				// ReSharper disable once UnusedVariable
-				String errorStr = tErrorStr.ToString();
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 
 			}
 			catch//if entry not valid
 			{
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 			}
 			btTab2Done.Visible = false;
 		}
@@ -590,8 +555,7 @@ namespace EVTERO
 					const string caption3 = "Host IP entry validation";
 					var buttons3 = MessageBoxButtons.OK;
 					var icon3 = MessageBoxIcon.Error;
-					// ReSharper disable once UnusedVariable
-					var diagRes3 = MessageBox.Show(message3, caption3, buttons3, icon3);
+					MessageBox.Show(message3, caption3, buttons3, icon3);
 					return;
 				}
 			}
@@ -606,8 +570,7 @@ namespace EVTERO
 				const string caption2 = "Host IP entry validation";
 				var buttons2 = MessageBoxButtons.OK;
 				var icon2 = MessageBoxIcon.Error;
-				// ReSharper disable once UnusedVariable
-				var diagRes2 = MessageBox.Show(message2, caption2, buttons2, icon2);
+				MessageBox.Show(message2, caption2, buttons2, icon2);
 				return;
 			}
 
@@ -634,8 +597,7 @@ namespace EVTERO
 				const string caption = "Host IP entry validation";
 				var buttons = MessageBoxButtons.OK;
 				var icon = MessageBoxIcon.Error;
-				// ReSharper disable once UnusedVariable
-				var diagRes = MessageBox.Show(message, caption, buttons, icon);
+				MessageBox.Show(message, caption, buttons, icon);
 			}
 			else
 			{

@@ -129,12 +129,11 @@ namespace EVTERO
 				// while it stays true, so DrawDataGridView must return false on the last page.
 				if (moreToPrint)e.HasMorePages = true;
 			}
-			catch (Exception excep)
+			catch (Exception)
 			{
-				string excp = excep.Message.ToString();
 				// Every exception is reported as a missing printer. The number in the message (114
 				// to 129) is the only way to tell which handler failed.
-				PrintErrorResult = MessageBox.Show( PrintError + " 114. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 114. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab1Grid1PrintDocument_PrintPage
 		public void Tab2Grid1PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -144,10 +143,9 @@ namespace EVTERO
 				bool moreToPrint = gridPrintProc.DrawDataGridView(e.Graphics);
 				if (moreToPrint)e.HasMorePages = true;
 			}
-			catch (Exception excep)
+			catch (Exception)
 			{
-				string excp = excep.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 115. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 115. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab2Grid1PrintDocument_PrintPage
 		public void Tab3Grid1PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -157,10 +155,9 @@ namespace EVTERO
 				bool moreToPrint = gridPrintProc.DrawDataGridView(e.Graphics);
 				if (moreToPrint)e.HasMorePages = true;
 			}
-			catch (Exception excep)
+			catch (Exception)
 			{
-				string excp = excep.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 116. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 116. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab3Grid1PrintDocument_PrintPage
 		public void Tab4Grid1PrintDocument_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
@@ -170,10 +167,9 @@ namespace EVTERO
 				bool moreToPrint = gridPrintProc.DrawDataGridView(e.Graphics);
 				if (moreToPrint)e.HasMorePages = true;
 			}
-			catch (Exception excep)
+			catch (Exception)
 			{
-				string excp = excep.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 117. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 117. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end Tab4Grid1PrintDocument_PrintPage
 
@@ -214,12 +210,11 @@ namespace EVTERO
 				Tab1Grid1PrintDocument.DefaultPageSettings.Margins = new Margins(40, 80, 20, 20);
 				//
 				// Print using gdi
-				gridPrintProc = new DGPrinter(Tab1dataGridView1, Tab1Grid1PrintDocument,true, true, PrintHeader1, new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
+				gridPrintProc = new DGPrinter(Tab1dataGridView1, Tab1Grid1PrintDocument,true, true, PrintHeader1, PrintHeader1Font, Color.Black, true);
 			}
-			catch(Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 118. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 118. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -254,12 +249,11 @@ namespace EVTERO
 				Tab2Grid1PrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 20, 20);
 				//
 				// Print using gdi
-				gridPrintProc = new DGPrinter(Tab2dataGridView1, Tab2Grid1PrintDocument,true, true, PrintHeader1, new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
+				gridPrintProc = new DGPrinter(Tab2dataGridView1, Tab2Grid1PrintDocument,true, true, PrintHeader1, PrintHeader1Font, Color.Black, true);
 			}
-			catch(Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 119. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 119. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -295,12 +289,11 @@ namespace EVTERO
 				Tab3Grid1PrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 20, 20);
 				//
 				// Print using gdi
-				gridPrintProc = new DGPrinter(Tab3dataGridView1, Tab3Grid1PrintDocument,true, true, PrintHeader1, new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
+				gridPrintProc = new DGPrinter(Tab3dataGridView1, Tab3Grid1PrintDocument,true, true, PrintHeader1, PrintHeader1Font, Color.Black, true);
 			}
-			catch(Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 120. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 120. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -324,13 +317,12 @@ namespace EVTERO
 				Tab4Grid1PrintDocument.DefaultPageSettings.Margins = new Margins(40, 40, 20, 20);
 				//
 				// Print using gdi
-				gridPrintProc = new DGPrinter(Tab4Datagrid, Tab4Grid1PrintDocument,true, true,"Summary Ping Result Report", new Font("Tahoma", 18, FontStyle.Bold, GraphicsUnit.Point), Color.Black, true);
+				gridPrintProc = new DGPrinter(Tab4Datagrid, Tab4Grid1PrintDocument,true, true,"Summary Ping Result Report", PrintHeader1Font, Color.Black, true);
 		
 			}
-			catch(Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 121. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 121. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 				return false;
 			} // ENd try
 			return true;
@@ -346,10 +338,9 @@ namespace EVTERO
 				}
 				//
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 122. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 122. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab1_Click
 		public void PrintTab1Preview_Click(object sender, System.EventArgs e)
@@ -367,10 +358,9 @@ namespace EVTERO
 				}
 				
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 123. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 123. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab1Preview_Click
 		public void PrintTab2_Click(object sender, System.EventArgs e)
@@ -383,10 +373,9 @@ namespace EVTERO
 				}
 				//
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 124. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 124. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab2_Click
 		public void PrintTab2Preview_Click(object sender, System.EventArgs e)
@@ -404,10 +393,9 @@ namespace EVTERO
 				}
 				
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 125. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 125. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab2Preview_Click
 		public void PrintTab3_Click(object sender, System.EventArgs e)
@@ -420,10 +408,9 @@ namespace EVTERO
 				}
 				//
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 126. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 126. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab3_Click
 		public void PrintTab3Preview_Click(object sender, System.EventArgs e)
@@ -441,10 +428,9 @@ namespace EVTERO
 				}
 				
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 127. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 127. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab3Preview_Click
 		public void PrintTab4_Click(object sender, System.EventArgs e)
@@ -457,10 +443,9 @@ namespace EVTERO
 				}
 				//
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 128. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 128. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab4_Click
 		public void PrintTab4Preview_Click(object sender, System.EventArgs e)
@@ -478,10 +463,9 @@ namespace EVTERO
 				}
 				
 			}
-			catch (Exception ex)
+			catch (Exception)
 			{
-				string excp = ex.Message.ToString();
-				PrintErrorResult = MessageBox.Show( PrintError + " 129. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
+				MessageBox.Show(PrintError + " 129. " + Environment.NewLine + "No Printer installed." , PrintErrorCaption,PrintErrorButtons, PrintErrorIcon);
 			} // end try
 		} // end PrintTab4Preview_Click
 		private void prepPinging(int Tab)
@@ -542,45 +526,23 @@ namespace EVTERO
 
 		private void Tab1Tab2Tab3endofRunGrid1(string Tab)
 		{
-			//
-			string[] aa = {" " , " " , " " , " " , " " , "  "} ;
 			string HostNameKey = "";
-			string[] bb;
-
 
 			switch(Tab.ToLower())
 			{
 				case "tab1":
 					HostNameKey = qTab1HostDescr.Text;
-					string[] aL1 = {" " , " " , " " , " " , " " , "  "} ;
-					aa = aL1;
 					break;
 				case "tab2":
 					HostNameKey = qTab2HostDescr.Text;
-					string[] aL2 = {" " , " " , " " , " " , " " , "  "} ;
-					aa = aL2;
 					break;
 				case "tab3":
 					HostNameKey = qTab3HostDescr.Text;
-					string[] aL3 = {" " , " " , " " , " " , " " , "  "} ;
-					aa = aL3;
 					break;
 			} // end switch
-			//		
-			DateTime CCDT = DateTime.Now;
-			string CCd = String.Format("{0:d}", CCDT);
-			string CCt = String.Format("{0:T}", CCDT);
 			
-			// This overwrites the per-tab row picked above, and the array s is never used. Only
-			// the tab3 branch below writes anything: a spacer row, then a row starting with the
-			// host description, each with nine cells.
-			string[] bL1 = {" " , " " , " " , " " , " " , "  "} ;
-			aa = bL1;
-
-			string[] bL2 = {HostNameKey , " " , " " , " " ,  "  "  , " " ,  " "  ,  " "   ,   " " };
-			bb = bL2;
-			//
-			 object[]  s = {aa,bb};
+			// Only the tab3 branch below writes anything: a spacer row, then a row starting with
+			// the host description, each with nine cells.
 			switch(Tab.ToLower())
 			{
 				
@@ -637,7 +599,6 @@ namespace EVTERO
 			string formatMB = "Host Name Check";
 			MessageBoxButtons buttons_B = MessageBoxButtons.OK;
 			MessageBoxIcon icos_B = MessageBoxIcon.Hand;
-            DialogResult result;
 
             // An empty name skips the lookup and shows the generic format message. A null name
             // fails this test and goes to the lookup, where the ArgumentNullException catch
@@ -655,7 +616,7 @@ namespace EVTERO
 					// 0 starting address
 					if(ipHostEntry.Length == 1)
 					{
-						if(((String)ipHostEntry[0].ToString()).Substring(0, 1) == "0")
+						if(ipHostEntry[0].ToString().Substring(0, 1) == "0")
 						{
 							strCheck = 	"'Host Name' / 'Host IP' starts with a '0'." + Environment.NewLine
 							    		+ "[ ** "    + ipHostEntry[0].ToString()   + " ** ]"   + Environment.NewLine
@@ -663,7 +624,7 @@ namespace EVTERO
 							            + Environment.NewLine
 										+ "Entry must be in the form of [name.ext] / [aaa.bbb.  IP]," + Environment.NewLine 
 								        + "i.e. yahoo.com or aaa.bbb.ccc.ddd or aaa:bbb::!" ;
-							result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+							MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 							return;
 						}
 					}
@@ -694,46 +655,41 @@ namespace EVTERO
 					qTab1IPList.SelectedIndex = 0;
 					return;
 				}
-				catch (ArgumentNullException ex)
+				catch (ArgumentNullException)
 				{
 					// hostNameOrIpString is null.
-                    ipString = ex.ToString();
-					result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+					MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 				}
-				catch(SocketException ex)
+				catch(SocketException)
 				{
-                    ipString = ex.ToString();
 					strCheck = 	"'Host Name' / 'Host IP' not known." + Environment.NewLine
 										+ "Entry must be in the form of [name.ext] / [aaa.bbb.  IP]," + Environment.NewLine 
 								        + "i.e. yahoo.com or aaa.bbb.ccc.ddd or aaa:bbb::!" ;
-					result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+					MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 				}
-				catch(ArgumentOutOfRangeException ex)
+				catch(ArgumentOutOfRangeException)
 				{
-                    ipString = ex.ToString();
 					// The message reports the input length as the cause of an
 					// ArgumentOutOfRangeException.
 					string strLen = "IP input string too long ( " + hostName.Length.ToString() + " char. )" + Environment.NewLine + Environment.NewLine;
 					strCheck = strLen + strCheck;
-					result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+					MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 				}
-				catch(ArgumentException ex)
+				catch(ArgumentException)
 				{
-                    ipString = ex.ToString();
 					string strLen = 	"IP evaluated to 'Zero', and is invalid" + Environment.NewLine
 										+ "Please check 'Help --> Online Help' for more information." + Environment.NewLine + Environment.NewLine;
 					strCheck = strLen + strCheck;
-					result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+					MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 				}
 				catch
 				{
-					result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+					MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 				}
 			}
 			else
 			{
-				ipString = "";
-				result = MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
+				MessageBox.Show(strCheck, formatMB, buttons_B, icos_B);
 			}
 			btTab1Done.Visible = false;
 		} // end checkHostNameTab1
@@ -759,9 +715,6 @@ namespace EVTERO
 			{
 			}
 		} // end Tab1IPList_DrawItem
-	#region BBBB
-
-
 		private void Tab1HostName_Drop(object sender, DragEventArgs e)
 		{
 			if(ER_Data.ToTab != "single ping") return;
@@ -782,6 +735,5 @@ namespace EVTERO
 			}
 			btTab1Done.Visible = false;
 		} // end Tab1HostName_KeyPress			
-		#endregion
 	} // end class FrmTask1
 } // end namespace EVTERO
