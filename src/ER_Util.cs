@@ -999,7 +999,6 @@ namespace EVTERO
             String strTitle = "Group-IP Save File Check";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
             try
             {
                 IsolatedStorageFile storeFile = IsolatedStorageFile.GetStore(
@@ -1022,32 +1021,24 @@ namespace EVTERO
                 }
                 ER_Data.GP_File = true;
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR1, strTitle , buttons1, icon1);
+                MessageBox.Show(errorCR1, strTitle , buttons1, icon1);
                 ER_Data.GP_File = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR2, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR2, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR2, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR2, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
             }
-            catch (IOException e)
+            catch (IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR3, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR3, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
             }
             catch
@@ -1067,7 +1058,6 @@ namespace EVTERO
             String strTitle = "Group-IP Delete Process";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
             try
             {
                 IsolatedStorageFile storeFile = IsolatedStorageFile.GetStore(
@@ -1096,32 +1086,24 @@ namespace EVTERO
                     retVal = true;
                 }
             }
-            catch (System.UnauthorizedAccessException e)
+            catch (System.UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR4, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR4, strTitle, buttons1, icon1);
                 retVal = false;
             }
-            catch (System.IO.PathTooLongException e)
+            catch (System.IO.PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR5, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR5, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
             }
-            catch (System.IO.DirectoryNotFoundException e)
+            catch (System.IO.DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR5, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR5, strTitle, buttons1, icon1);
                 retVal = false;
             }
-            catch (System.IO.IOException e)
+            catch (System.IO.IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR6, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR6, strTitle, buttons1, icon1);
                 retVal = false;
             }
             catch
@@ -1139,7 +1121,6 @@ namespace EVTERO
             String strTitle = "Group-IP Delete ALL Process";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
 
             try
             {
@@ -1160,32 +1141,24 @@ namespace EVTERO
                     retVal = true;
                 }            
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorTR4, strTitle, buttons1, icon1);
+                MessageBox.Show(errorTR4, strTitle, buttons1, icon1);
                 retVal = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorTR5, strTitle, buttons1, icon1);
+                MessageBox.Show(errorTR5, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorTR5, strTitle, buttons1, icon1);
+                MessageBox.Show(errorTR5, strTitle, buttons1, icon1);
                 retVal = false;
             }
-            catch (IOException e)
+            catch (IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorTR6, strTitle, buttons1, icon1);
+                MessageBox.Show(errorTR6, strTitle, buttons1, icon1);
                 retVal = false;
             }
             catch
@@ -1204,7 +1177,6 @@ namespace EVTERO
             String strTitle = "Group-IP Delete Process";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
 
             try
             {
@@ -1224,32 +1196,24 @@ namespace EVTERO
                     retVal = true;
                 }            
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorRM1, strTitle, buttons1, icon1);
+                MessageBox.Show(errorRM1, strTitle, buttons1, icon1);
                 retVal = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorRM2, strTitle, buttons1, icon1);
+                MessageBox.Show(errorRM2, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorRM2, strTitle, buttons1, icon1);
+                MessageBox.Show(errorRM2, strTitle, buttons1, icon1);
                 retVal = false;
             }
-            catch (IOException e)
+            catch (IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorRM3, strTitle, buttons1, icon1);
+                MessageBox.Show(errorRM3, strTitle, buttons1, icon1);
                 retVal = false;
             }
             catch
@@ -1265,7 +1229,6 @@ namespace EVTERO
             String strTitle = "Group-IP Save File Check";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
             try
             {
                 IsolatedStorageFile storeFile1 = IsolatedStorageFile.GetStore(
@@ -1291,59 +1254,45 @@ namespace EVTERO
                 userStream1.Close();
                 storeFile1.Close();
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR11, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR11, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
-            catch (ArgumentNullException e)
+            catch (ArgumentNullException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR12, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR12, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
-            catch (ArgumentException e)
+            catch (ArgumentException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR13, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR13, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR14, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR14, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
-            catch (IOException e)
+            catch (IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
-            catch (IsolatedStorageException e)
+            catch (IsolatedStorageException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
+                MessageBox.Show(errorWR1, strTitle, buttons1, icon1);
                 retVal = false;
 
             }
@@ -1400,12 +1349,10 @@ namespace EVTERO
 
 
             bool retVal = true;
-            string tmpText = strData;
 
             String strTitle = "Group-IP Delete Process";
             MessageBoxButtons buttons2 = MessageBoxButtons.OK;
             MessageBoxIcon icon2 = MessageBoxIcon.Error;
-            DialogResult result2;
 
             try
             {
@@ -1425,45 +1372,35 @@ namespace EVTERO
                 // Open writer.
                 StreamWriter userWriter1 = new StreamWriter(userStream1);
 
-                userWriter1.WriteLine(tmpText);
+                userWriter1.WriteLine(strData);
                 userWriter1.Flush();
                 userWriter1.Close();
                 userStream1.Close();
                 storeFile1.Close();
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR21, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR21, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (ArgumentNullException e)
+            catch (ArgumentNullException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR22, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR22, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (ArgumentException e)
+            catch (ArgumentException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR23, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR23, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR24, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR24, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR2, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR2, strTitle, buttons2, icon2);
                 retVal = false;
             }
 
@@ -1475,12 +1412,10 @@ namespace EVTERO
             // strData has data ready
             // 
             bool retVal = true;
-            string tmpText = strData;
 
             String strTitle = "Group-IP Delete Process";
             MessageBoxButtons buttons2 = MessageBoxButtons.OK;
             MessageBoxIcon icon2 = MessageBoxIcon.Error;
-            DialogResult result2;
 
             try
             {
@@ -1500,45 +1435,35 @@ namespace EVTERO
                 // Open writer.
                 StreamWriter userWriter1 = new StreamWriter(userStream1);
 
-                userWriter1.WriteLine(tmpText);
+                userWriter1.WriteLine(strData);
                 userWriter1.Flush();
                 userWriter1.Close();
                 userStream1.Close();
                 storeFile1.Close();
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR31, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR31, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (ArgumentNullException e)
+            catch (ArgumentNullException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR32, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR32, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (ArgumentException e)
+            catch (ArgumentException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR33, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR33, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR34, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR34, strTitle, buttons2, icon2);
                 retVal = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result2 = MessageBox.Show(errorWR3, strTitle, buttons2, icon2);
+                MessageBox.Show(errorWR3, strTitle, buttons2, icon2);
                 retVal = false;
             }
 
@@ -1555,7 +1480,6 @@ namespace EVTERO
             String strTitle = "Group-IP Save File Check";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
 
             string strData = "";
             string[] arrayData = new string[12];
@@ -1589,35 +1513,27 @@ namespace EVTERO
                 userStream2.Close();
                 storeFile.Close();
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR7, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR7, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR8, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR8, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR8, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR8, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
-            catch (IOException e)
+            catch (IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR9, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR9, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
@@ -1637,7 +1553,6 @@ namespace EVTERO
             String strTitle = "Group-IP Save File Check";
             MessageBoxButtons buttons1 = MessageBoxButtons.OK;
             MessageBoxIcon icon1 = MessageBoxIcon.Error;
-            DialogResult result1;
 
 
             string strData = "";
@@ -1667,34 +1582,27 @@ namespace EVTERO
                 userStream3.Close();
                 storeFile.Close();
             }
-            catch (UnauthorizedAccessException e)
+            catch (UnauthorizedAccessException)
             {
-                string strError = e.Message;
-                result1 = MessageBox.Show(errorCR10, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR10, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
-            catch (PathTooLongException e)
+            catch (PathTooLongException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR11, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR11, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
-            catch (DirectoryNotFoundException e)
+            catch (DirectoryNotFoundException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR11, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR11, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
-            catch (IOException e)
+            catch (IOException)
             {
-                string strError = e.Message;
-
-                result1 = MessageBox.Show(errorCR12, strTitle, buttons1, icon1);
+                MessageBox.Show(errorCR12, strTitle, buttons1, icon1);
                 ER_Data.GP_File = false;
                 retVal = false;
             }
