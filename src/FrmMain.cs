@@ -997,9 +997,8 @@ namespace EVTERO
                 }
                 catch (System.Exception ex)
                 {
-                    string  exposMsg    = ex.Message.ToString();
-                    result1 = System.Windows.Forms.MessageBox.Show(
-                        exposMsg,
+                    System.Windows.Forms.MessageBox.Show(
+                        ex.Message,
                         caption1,
                         buttons1, icon1);
                 }
@@ -1073,7 +1072,6 @@ namespace EVTERO
             }
         #endregion
 
-        // Extra issues.
         private void qMainMenu1_ParentChanged(object sender, System.EventArgs e)
         {
         

@@ -18,7 +18,7 @@ namespace EVTERO
     public class Program
     {
         [STAThread]
-        private static void Main(string[] args_100)
+        private static void Main(string[] args)
         {
             // Both flags are cleared before any form opens.
             ER_Data.GlobalPoints.haveFRMTask1 = false;
@@ -40,7 +40,7 @@ namespace EVTERO
             {
                 // Only exceptions that escape the main window's constructor or its message loop
                 // reach the catches below, which show the error to the user.
-                Application.Run(new FrmMain(args_100));
+                Application.Run(new FrmMain(args));
             }
             catch (InvalidOperationException err)
             {
