@@ -17,11 +17,6 @@ namespace EVTERO
 			qTab2PingCount_TextChanged(this, EventArgs.Empty);
 		}
 
-		/// <summary>
-		/// SetSpecialGroup names the explorer bar SidebarMenu_Top.
-		/// </summary>
-		private QExplorerBar SidebarMenu_Top { get { return qExplorerBar1; } }
-
 		#region Pad state
 
 		private AutoResetEvent resetEventTab1 = new AutoResetEvent(false);
@@ -70,7 +65,7 @@ namespace EVTERO
 		private void InitializeComponent()
 		{
 			this.components = new System.ComponentModel.Container();
-			this.qExplorerBar1 = new Qios.DevSuite.Components.QExplorerBar();
+			this.SidebarMenu_Top = new Qios.DevSuite.Components.QExplorerBar();
 			this.qeiPingTasks = new Qios.DevSuite.Components.QMenuItem(this.components);
 			this.qeiTALBEREN_0_Tab1 = new Qios.DevSuite.Components.QMenuItem(this.components);
 			this.qeiTALBEREN_0_Tab2 = new Qios.DevSuite.Components.QMenuItem(this.components);
@@ -197,17 +192,17 @@ namespace EVTERO
 			this.qtpTALBEREN_0_Tab4.SuspendLayout();
 			this.SuspendLayout();
 			//
-			// qExplorerBar1
+			// SidebarMenu_Top
 			//
-			this.qExplorerBar1.Dock = System.Windows.Forms.DockStyle.Left;
-			this.qExplorerBar1.Location = new System.Drawing.Point(0, 0);
-			this.qExplorerBar1.MenuItems.AddRange(new Qios.DevSuite.Components.QMenuItem[] {
+			this.SidebarMenu_Top.Dock = System.Windows.Forms.DockStyle.Left;
+			this.SidebarMenu_Top.Location = new System.Drawing.Point(0, 0);
+			this.SidebarMenu_Top.MenuItems.AddRange(new Qios.DevSuite.Components.QMenuItem[] {
 				this.qeiPingTasks});
-			this.qExplorerBar1.Name = "qExplorerBar1";
-			this.qExplorerBar1.Size = new System.Drawing.Size(160, 641);
-			this.qExplorerBar1.TabIndex = 0;
-			this.qExplorerBar1.MenuItemActivated += new Qios.DevSuite.Components.QMenuEventHandler(this.ExplorerBar1_MenuItemActivated);
-			this.qExplorerBar1.ColorsChanged += new System.EventHandler(this.ExplorerBar1_ColorsChanged);
+			this.SidebarMenu_Top.Name = "SidebarMenu_Top";
+			this.SidebarMenu_Top.Size = new System.Drawing.Size(160, 641);
+			this.SidebarMenu_Top.TabIndex = 0;
+			this.SidebarMenu_Top.MenuItemActivated += new Qios.DevSuite.Components.QMenuEventHandler(this.ExplorerBar1_MenuItemActivated);
+			this.SidebarMenu_Top.ColorsChanged += new System.EventHandler(this.ExplorerBar1_ColorsChanged);
 			//
 			// qeiPingTasks
 			//
@@ -1306,7 +1301,7 @@ namespace EVTERO
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.ClientSize = new System.Drawing.Size(984, 661);
 			this.Controls.Add(this.qtcTask1);
-			this.Controls.Add(this.qExplorerBar1);
+			this.Controls.Add(this.SidebarMenu_Top);
 			this.Controls.Add(this.qmlMarkupLabel);
 			this.Name = "FrmTask1";
 			this.Text = "Ping Tasks";
@@ -1329,7 +1324,7 @@ namespace EVTERO
 
 		#endregion
 
-		private Qios.DevSuite.Components.QExplorerBar qExplorerBar1;
+		private Qios.DevSuite.Components.QExplorerBar SidebarMenu_Top;
 		private Qios.DevSuite.Components.QMenuItem qeiPingTasks;
 		private Qios.DevSuite.Components.QMenuItem qeiTALBEREN_0_Tab1;
 		private Qios.DevSuite.Components.QMenuItem qeiTALBEREN_0_Tab2;

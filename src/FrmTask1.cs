@@ -14,12 +14,12 @@ namespace EVTERO
         {
             // The theme name is cached so repeated calls do no work until the global theme
             // changes.
-            if (Qios.DevSuite.Components.QColorScheme.Global.CurrentTheme == m_sLastTheme)
+            if (QColorScheme.Global.CurrentTheme == m_sLastTheme)
                 return;
 
             // The cache is updated before the switch, so a theme with no case below is also
             // remembered and skipped on later calls until the theme changes again.
-            m_sLastTheme = Qios.DevSuite.Components.QColorScheme.Global.CurrentTheme;
+            m_sLastTheme = QColorScheme.Global.CurrentTheme;
 
             // Both masks come from embedded resources. These names must match the default
             // namespace plus the Images folder path exactly, or no stream is found for the image
@@ -31,7 +31,7 @@ namespace EVTERO
 
             // Each case writes colours under the current theme name, so they apply only while that
             // theme is active. Other themes keep their own values.
-            switch (Qios.DevSuite.Components.QColorScheme.Global.CurrentTheme)
+            switch (QColorScheme.Global.CurrentTheme)
             {
                 // Normal, hot, pressed and expanded group backgrounds all get the same two-colour
                 // pair. A group header therefore looks the same whatever its state.
@@ -361,7 +361,7 @@ namespace EVTERO
         /// </summary>
         public QExplorerBar ExplorerBar
         {
-            get { return qExplorerBar1; }
+            get { return SidebarMenu_Top; }
         }
 
         /// <summary>
