@@ -33,9 +33,8 @@ namespace EVTERO
             {
                 return ER_Util.howManyDays().ToString();
             }
-            catch (Exception ex)
+            catch (Exception)
             {
-                string strErr = ex.Message;
                 return "-";
             }
         }
