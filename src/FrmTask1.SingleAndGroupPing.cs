@@ -105,11 +105,10 @@ namespace EVTERO
 
 				byte[] buffer = Encoding.ASCII.GetBytes(data);
 
-				// ReSharper disable once LocalVariableHidesMember
-				int qTab1TimeOut = Convert.ToInt32(this.qTab1TimeOut.Text.Replace(",", ""));//used in Ping class
+				int timeOut = Convert.ToInt32(qTab1TimeOut.Text.Replace(",", ""));//used in Ping class
 				sendInterval1 = Convert.ToInt32(this.qTab1SendInterval.Text.Replace(",", ""));//sends a ping to destination in 'x' time
 
-				pingSender.SendAsync(TAB1HOST_IP, qTab1TimeOut, buffer, options, resetEventTab1);
+				pingSender.SendAsync(TAB1HOST_IP, timeOut, buffer, options, resetEventTab1);
 			}
 			catch
 			{
@@ -609,13 +608,12 @@ namespace EVTERO
 					Tab2dataGridView3.Rows[cnt1].Cells[3].Value = "0";
 				}
 
-				// ReSharper disable once LocalVariableHidesMember
-				int qTab2PingCount = Convert.ToInt32(this.qTab2PingCount.Text.Replace(",", ""));
+				int pingCount = Convert.ToInt32(qTab2PingCount.Text.Replace(",", ""));
 				int ipCount1 = ER_Data.pingDomainIPTab2.Count;
 
 				qTab2PingingCounter.Text = "0";
 
-				for (int qCnt1 = 0; qCnt1 < qTab2PingCount; qCnt1++)
+				for (int qCnt1 = 0; qCnt1 < pingCount; qCnt1++)
 				{
 					for (int qCnt2 = 0; qCnt2 < ipCount1; qCnt2++)
 					{
